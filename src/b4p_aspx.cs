@@ -1,0 +1,173 @@
+using System.Data;
+using System;
+using HTTP;
+using BinaryFile;
+using Internal;
+using Dbasic;
+using Dbasic.EnhancedControls;
+namespace Dbasic{
+public partial class b4p{
+private string __main_sendmenu_click(){ 
+string var__main_OSName;
+string var__main_line;
+try {
+__main_sendlabel.ForeColor = System.Drawing.Color.FromArgb(unchecked((int)0xFFFF0000));
+__main_sendlabel.Text = __main_lang("Sending Message")+"...";
+// A previous request is unregistered before the new one replaces it, keeping one name entry per
+// control name across repeated sends.
+if (htControls["__main_request"]!=null) {
+CEnhancedObject.htShemotAzamim.Remove(htControls["__main_request"]);
+}
+__main_request =new WebRequest("http://www.contact-service.example/volumecalculator/contact.php");
+htControls["__main_request"]=(object)__main_request;
+CEnhancedObject.htShemotAzamim[(object)__main_request] = "__main_request";
+__main_request.Response +=new System.EventHandler(CEnhancedObject.MetapelEruim);
+__main_request.Method ="POST";
+__main_request.ContentType ="application/x-www-form-urlencoded";
+if (htControls["__main_stream"]!=null) {
+CEnhancedObject.htShemotAzamim.Remove(htControls["__main_stream"]);
+}
+// Any earlier stream's name mapping is dropped first, so the name table holds only the current
+// stream under "__main_stream".
+__main_stream =new BinaryFile.BinaryFile(__main_request.GetStream(),bool.Parse("true".ToLower(cul)));
+htControls["__main_stream"]=(object)__main_stream;
+CEnhancedObject.htShemotAzamim[(object)__main_stream] = "__main_stream";
+var__main_OSName = "PC";
+// "WM" is reported only when cPPC is "true" in any letter case; every other value reports "PC".
+if (cPPC.ToLower(cul)=="true") {
+var__main_OSName = "WM";
+}
+// The body is form-urlencoded; only the feedback text goes through __main_replacesendchars, so the
+// other fields are sent as they stand.
+var__main_line = "lang="+var__main_langselected+"&v="+var__main_versionno+"&id="+var__main_idno+"&hw="+var__main_OSName+"&width="+screenX.ToString(cul)+"&height="+screenY.ToString(cul)+"&f="+__main_replacesendchars(__main_sendtextbox.Text);
+__main_stream.WriteBytes(__main_stream.StringToBytes(var__main_line));
+if (htControls["__main_response"]!=null) {
+CEnhancedObject.htShemotAzamim.Remove(htControls["__main_response"]);
+}
+// The response object and its Stream handler must exist before the request is started, or an early
+// reply would have no target.
+__main_response =new WebResponse();
+htControls["__main_response"]=(object)__main_response;
+CEnhancedObject.htShemotAzamim[(object)__main_response] = "__main_response";
+__main_response.Stream +=new System.EventHandler(CEnhancedObject.MetapelEruim);
+// The reply arrives asynchronously through the Response event wired above, so this method returns
+// while the label still shows the sending text.
+__main_request.GetAsyncResponse();return "";
+}
+catch (Exception ex){
+ShowError(ex,"__main_sendmenu_click");
+return "";
+}
+}
+private string __main_dinput_gotfocus(){ 
+try {
+// The window is cleared only after a calculation when D was not yet recorded, so entering D after
+// a result starts a fresh input set.
+if ((!(var__main_drecorded.ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" && var__main_calculationperformed.ToLower(cul)=="true") {
+__main_clearwindow();
+}
+// Exactly one focus flag is "true" at a time; here D takes it from A, B, C and E.
+var__main_afocus = "false";
+var__main_bfocus = "false";
+var__main_cfocus = "false";
+var__main_dfocus = "true";
+var__main_efocus = "false";return "";
+}
+catch (Exception ex){
+ShowError(ex,"__main_dinput_gotfocus");
+return "";
+}
+}
+private string __main_populate_images(){ 
+string var__main_verynumitem;
+try {
+var__main_verynumitem = "qvga/";
+if (scaleX>1.5) {
+var__main_verynumitem = "vga/";
+}
+// The order of this array is relied on by index: 27 is Logo, 28 Background and 29 Panel.
+this.var__main_images = new string[]{var__main_verynumitem+"CircularBarrel.png",var__main_verynumitem+"Cone.png",var__main_verynumitem+"ConeFrustrum.png",var__main_verynumitem+"Cube.png",var__main_verynumitem+"Cylinder.png",var__main_verynumitem+"CylinderPortion1.png",var__main_verynumitem+"CylinderPortion2.png",var__main_verynumitem+"CylinderSegment.png",var__main_verynumitem+"Ellipsoid.png",var__main_verynumitem+"FrustrumCircumscribed.png",var__main_verynumitem+"FrustrumInscribed.png",var__main_verynumitem+"HollowCylinder.png",var__main_verynumitem+"HollowSphere.png",var__main_verynumitem+"Paraboloid.png",var__main_verynumitem+"ParaboloidSegment.png",var__main_verynumitem+"ParabolicBarrel.png",var__main_verynumitem+"Prism.png",var__main_verynumitem+"Pyramid.png",var__main_verynumitem+"PyramidFrustrum.png",var__main_verynumitem+"Sphere.png",var__main_verynumitem+"SphericalSector.png",var__main_verynumitem+"SphericalSegment.png",var__main_verynumitem+"SphericalWedge.png",var__main_verynumitem+"SphericalZone.png",var__main_verynumitem+"SquarePrism.png",var__main_verynumitem+"Torus.png",var__main_verynumitem+"Wedge.png",var__main_verynumitem+"Logo.png",var__main_verynumitem+"Background.png",var__main_verynumitem+"Panel.png",var__main_verynumitem+"Icon.png",var__main_verynumitem+"Notification.png"};
+
+
+__main_calc.MyBitmap=Other.GetBitmapFromString(((string[])var__main_images)[28]==null?"":((string[])var__main_images)[28]);
+__main_logoimage.MyBitmap=Other.GetBitmapFromString(((string[])var__main_images)[27]==null?"":((string[])var__main_images)[27]);
+__main_rightedgeimage.MyBitmap=Other.GetBitmapFromString(((string[])var__main_images)[29]==null?"":((string[])var__main_images)[29]);return "";
+}
+catch (Exception ex){
+ShowError(ex,"__main_populate_images");
+return "";
+}
+}
+private string __main_doneaboutmenu_click(){ 
+try {
+__main_sendlabel.ForeColor = System.Drawing.Color.FromArgb(unchecked((int)0xFF000000));
+__main_about.close();return "";
+}
+catch (Exception ex){
+ShowError(ex,"__main_doneaboutmenu_click");
+return "";
+}
+}
+private string __main_conemenu_click(){ 
+try {
+var__main_shapeselected = "10";
+__main_initializewindow();return "";
+}
+catch (Exception ex){
+ShowError(ex,"__main_conemenu_click");
+return "";
+}
+}
+private string __main_shapepicker_selectionchanged(string var__main_index,string var__main_value){ 
+try {
+__main_initializewindow();return "";
+}
+catch (Exception ex){
+ShowError(ex,"__main_shapepicker_selectionchanged");
+return "";
+}
+}
+private string __main_hollowcylindermenu_click(){ 
+try {
+var__main_shapeselected = "32";
+__main_initializewindow();return "";
+}
+catch (Exception ex){
+ShowError(ex,"__main_hollowcylindermenu_click");
+return "";
+}
+}
+private string __main_lang(string var__main_word){ 
+string var__main_result;
+string var__main_string;
+string var__main_item;
+double forstep3;
+double forvar3;
+try {
+var__main_result = "";
+var__main_string = "";
+var__main_item = "";
+// English returns the word unchanged; other languages search column 0 of the table and return
+// column 1 of the first match.
+if (!LCompareEqual(var__main_langselected,"English")) {
+var__main_string = "0";
+forstep3 = ((System.Array)var__main_langarray).GetLength(0) - 1.0;
+for (forvar3 = double.Parse(var__main_string,cul);forvar3<=forstep3;var__main_string = (forvar3 = forvar3+1.0).ToString(cul)){
+var__main_item = ((string[,])var__main_langarray)[((var__main_string=="")?0:(int)double.Parse(var__main_string,cul)),0];
+if (CompareEqual(var__main_word,var__main_item==null?"":var__main_item)) {
+var__main_result = ((string[,])var__main_langarray)[((var__main_string=="")?0:(int)double.Parse(var__main_string,cul)),1];
+return var__main_result==null?"":var__main_result;
+}
+}
+}
+// A word not found in the table falls back to the English text, so untranslated strings still
+// show.
+return var__main_word;
+}
+catch (Exception ex){
+ShowError(ex,"__main_lang");
+return "";
+}
+}
+}
+}
