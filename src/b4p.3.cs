@@ -265,8 +265,9 @@ _controlarray = "0";
 double _grandcy = ((ArrayList)(htControls[("__main_langfiles")])).Count - 1;
 double _counterY = double.Parse(_controlarray, cul);
 for(; _counterY <= _grandcy; _counterY = _counterY + 1) {
-// The path is split on backslashes, and the last piece is the file name shown without ".lng".
-var__main_path = (((ArrayList)(htControls[("__main_langfiles")]))[((int)(((""+_controlarray)=="")?0d:double.Parse(_controlarray,cul)))].ToString()).Split(Convert.ToChar("\\"));
+// The path is split on either kind of slash, and the last piece is the file name shown without
+// ".lng".
+var__main_path = (((ArrayList)(htControls[("__main_langfiles")]))[((int)(((""+_controlarray)=="")?0d:double.Parse(_controlarray,cul)))].ToString()).Split('\\', '/');
 _addvalue = var__main_path[((int)(((var__main_path.GetLength(0)))-1))];
 _switchvar = _addvalue == null ? "" : _addvalue;
 _switchvar = _switchvar.Replace(".lng","");

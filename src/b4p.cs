@@ -21,6 +21,11 @@ namespace Dbasic
         public SolidBrush foreBrush = new SolidBrush(Color.Violet);
         public const double fixX = 1;
         public const double fixY = 1;
+        public const double scaleX = 1;
+        public System.Globalization.CultureInfo cul = System.Globalization.CultureInfo.InvariantCulture;
+        public delegate string del0();
+        public delegate string del1(string a);
+        public delegate string del2(string a, string b);
 
 #region Forms
 
@@ -83,10 +88,10 @@ namespace Dbasic
                 CEnhancedObject.AddRunTimeEvent(htControls[name], name, eventName, subName);
             }
         }
-        private object var__main_images;
+        private string[] var__main_images;
         private object var__main_language;
         private object var__main_langarray;
-        private object var__main_path;
+        private string[] var__main_path;
         public bool CompareEqual(string lSide, string rSide)
         {
             // An empty string and "0" are treated as equal in either order, so an unset value

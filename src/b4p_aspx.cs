@@ -2,7 +2,6 @@ using System.Data;
 using System;
 using HTTP;
 using BinaryFile;
-using Internal;
 using Dbasic;
 using Dbasic.EnhancedControls;
 namespace Dbasic{
