@@ -487,7 +487,7 @@ namespace Dbasic
                             // -16777216 is the ARGB value 0xFF000000, which is opaque black, so a
                             // successful send resets the label colour.
                             __main_sendlabel.ForeColor = System.Drawing.Color.FromArgb((-16777216));
-                            __main_sendlabel.Text = (((__main_lang(("Message sent")) + ".")) + (__main_lang(("Thank you")))) + ".";
+                            __main_sendlabel.Text = (((__main_lang(("Message sent")) + ". ")) + (__main_lang(("Thank you")))) + ".";
                         }
 
                              return "";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -12,13 +13,39 @@ using Dbasic.EnhancedControls;
 // time. A step returns false to be tried again on the next tick (waiting for something to show).
 static class Driver
 {
+    // The program's two web addresses reach the stand-in server on this port through http_proxy,
+    // set before the program's first request; the tests that need the server start it.
+    public static readonly int ServerPort = FreePort();
+
+    // Every program runs on this one thread: replies from the web are handed back to the thread
+    // of the first window, which must still be running.
+    static readonly BlockingCollection<Action> Programs = new BlockingCollection<Action>();
+
+    static Driver()
+    {
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ServerPort);
+        var thread = new Thread(() => { foreach (Action program in Programs.GetConsumingEnumerable()) program(); }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
+    static int FreePort()
+    {
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
     public static string Folder => AppDomain.CurrentDomain.BaseDirectory;
     public static string Preferences => Path.Combine(Folder, "preferences.ini");
 
     public static void Run(params Func<b4p, bool>[] steps)
     {
         Exception failure = null;
-        var thread = new Thread(() =>
+        var finished = new ManualResetEventSlim();
+        Programs.Add(() =>
         {
             var queue = new Queue<Func<b4p, bool>>(steps);
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -53,10 +80,9 @@ static class Driver
             timer.Start();
             new b4p(new string[0]);
             timer.Dispose();
+            finished.Set();
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
+        finished.Wait();
         if (failure != null) throw new Exception("in the program: " + failure.Message, failure);
     }
 
