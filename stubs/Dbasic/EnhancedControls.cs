@@ -247,10 +247,16 @@ namespace Dbasic.EnhancedControls
             set { Image = value; }
         }
 
+        string imageMode;
+
         public string MyImageMode
         {
-            get { return SizeMode == PictureBoxSizeMode.StretchImage ? "cStretchImage" : "cNormalImage"; }
-            set { SizeMode = value.ToLowerInvariant() == "cstretchimage" ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Normal; }
+            get { return imageMode; }
+            set
+            {
+                imageMode = value;
+                SizeMode = value.ToLowerInvariant() == "cstretchimage" ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Normal;
+            }
         }
 
         public void AddEvents() { events.AddEvents(name, "click"); }
