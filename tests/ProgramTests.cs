@@ -114,17 +114,20 @@ public class ProgramTests
     [Fact]
     public void AboutShowsNameAndVersionAndDoneHidesIt()
     {
-        Run(p =>
-        {
-            Menu(p, "__main_aboutmenu");
-            Assert.True(p.htControls["__main_about"] is Form { Visible: true });
-            Assert.EndsWith("v1.1", Text(p, "__main_applabel"));
-            Menu(p, "__main_doneaboutmenu");
-            Assert.False(Control<Form>(p, "__main_about").Visible);
-            Menu(p, "__main_aboutmenu");
-            Assert.True(Control<Form>(p, "__main_about").Visible);
-            return true;
-        });
+        // A message box opened and closed first: About still opens after it.
+        Run(p => { MenuLater(p, "__main_showformulamenu"); return true; },
+            p => TakeMessage("Formula") != null,
+            p =>
+            {
+                Menu(p, "__main_aboutmenu");
+                Assert.True(p.htControls["__main_about"] is Form { Visible: true });
+                Assert.EndsWith("v1.1", Text(p, "__main_applabel"));
+                Menu(p, "__main_doneaboutmenu");
+                Assert.False(Control<Form>(p, "__main_about").Visible);
+                Menu(p, "__main_aboutmenu");
+                Assert.True(Control<Form>(p, "__main_about").Visible);
+                return true;
+            });
     }
 
     [Fact]

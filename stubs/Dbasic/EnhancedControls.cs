@@ -115,13 +115,14 @@ namespace Dbasic.EnhancedControls
             set { BackgroundImage = value; }
         }
 
-        // Before the message loop this names the form that b4p runs; after, it shows it in front.
+        // The first call, at start-up, names the form that b4p hands to Application.Run; every
+        // later call shows the form in front.
         public void show()
         {
-            if (!Application.MessageLoop)
+            if (b.mainForm == null)
             {
                 b.shownForm = this;
-                if (b.mainForm == null) b.mainForm = this;
+                b.mainForm = this;
                 return;
             }
             Show();
