@@ -474,10 +474,9 @@ namespace Dbasic
         {
                 try 
                 {
-                        // Failure is detected only by this phrase appearing in the response text.
-                        // Because the test is "> 0", a response that starts with the phrase, at
-                        // index 0, counts as sent.
-                        if (__main_response.AsyncString.IndexOf(("problem sending your request"), 0) > 0)
+                        // Failure is detected only by this phrase appearing in the response text,
+                        // anywhere in it, the very start included.
+                        if (__main_response.AsyncString.IndexOf(("problem sending your request"), 0) >= 0)
                         {
                             // On failure only the text changes. The label keeps whatever colour it
                             // had before.

@@ -277,8 +277,8 @@ __main_langcombobox.Items.Add((_switchvar));
 }
 
 if (CompareEqual(var__main_langselected, _switchvar)) {
-//Get the index value
-_index = (((((""+_controlarray)=="")?0d:double.Parse(_controlarray,cul)) + 1)).ToString(cul);
+//Get the index value: the entry's place in the list, which counts English once, at 0
+_index = __main_langcombobox.Items.IndexOf(_switchvar).ToString(cul);
 
 }
 

@@ -580,7 +580,7 @@ namespace Dbasic
     // extra fields.
     var__main_replaceme = var__main_replaceme.Replace("\r\n", "%0D");
     var__main_replaceme = var__main_replaceme.Replace("&", "%26");
-    var__main_replaceme = var__main_replaceme.Replace("+", "%C5");
+    var__main_replaceme = var__main_replaceme.Replace("+", "%2B");
     return var__main_replaceme;
     }
     catch (System.Exception __ex) {
@@ -631,8 +631,9 @@ namespace Dbasic
     tempCtrl.BackColor = Color.Beige;
     tempCtrl.ForeColor = Color.Black;
     ((System.Windows.Forms.Control)htControls["_" + var__main_tempform]).Controls.Add(tempCtrl);
-    // Any older control with the same name is removed before the add, because Hashtable.Add would
-    // throw on a duplicate key when the About screen loads again.
+    // Any older control with the same name is taken off the form and removed before the add,
+    // because Hashtable.Add would throw on a duplicate key when the About screen loads again.
+    if(htControls[tempCtrl.name] != null) ((System.Windows.Forms.Control)htControls[tempCtrl.name]).Dispose();
     htControls.Remove(tempCtrl.name);
     htControls.Add(tempCtrl.name, tempCtrl);
     tempCtrl.AddEvents();
@@ -690,7 +691,8 @@ namespace Dbasic
     // A missing language file is skipped without an error; the interface is still rebuilt below
     // with the strings it already has.
     if(System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_langfilename)).ToString(cul).ToLower(cul) == ("true").ToString(cul).ToLower(cul)) {
-    htStreams.Add("_main_c1", new CStreamReader(System.IO.Path.Combine(b4pdir, var__main_langfilename), System.Text.Encoding.ASCII));
+    htStreams.Add("_main_c1", new CStreamReader(System.IO.Path.Combine(b4pdir, var__main_langfilename), System.Text.Encoding.UTF8));
+    try {
     var__main_topline = ((System.IO.StreamReader)htStreams["_main_c1"]).ReadLine();
     // The marker "@eof@" ends the loop. A real line with exactly that text would also stop
     // reading.
@@ -719,10 +721,15 @@ namespace Dbasic
     var__main_readline = ("@eof@");
     }
     }
+    }
+    finally {
+    // The file is closed before any error is shown, even when a line fails to read, so
+    // "_main_c1" is free for the next read or save.
     if(htStreams.Contains("_main_c1")) {
     ((Dbasic.IStream)htStreams["_main_c1"]).Close();
     htStreams.Remove("_main_c1");
     System.GC.Collect();
+    }
     }
     }
     // The interface, menus and window are rebuilt after every read so the newly loaded strings

@@ -38,6 +38,10 @@ static class Driver
         return port;
     }
 
+    // Errors the program reports, for a test that expects them; while it is null, the first one
+    // ends the run as a failure.
+    public static List<string> Errors;
+
     public static string Folder => AppDomain.CurrentDomain.BaseDirectory;
     public static string Preferences => Path.Combine(Folder, "preferences.ini");
 
@@ -54,9 +58,12 @@ static class Driver
             bool busy = false;
             timer.Tick += (s, e) =>
             {
-                // An error the program reports ends the run as a failure.
+                // An error is taken in the message box's own loop; the run goes on, or fails, at
+                // the next tick, once the box has gone.
                 string error = TakeMessage("Basic4ppc");
-                if (error != null && failure == null) failure = new Exception(error);
+                if (error != null && Errors != null) Errors.Add(error);
+                else if (error != null && failure == null) failure = new Exception(error);
+                if (error != null) return;
                 CEnhancedForm calc = Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault(f => f.name == "__main_calc");
                 if (calc == null || busy) return;
                 program = program ?? (b4p)typeof(CEnhancedForm).GetField("b", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(calc);
@@ -73,6 +80,8 @@ static class Driver
                     failure = ex;
                     timer.Stop();
                     foreach (Form box in MessageBoxes()) box.Close();
+                    // Errors while closing after a failure are not shown: no step is left to close them.
+                    program.quitFlag = true;
                     program.mainForm.Close();
                 }
                 busy = false;

@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Dbasic;
 using Dbasic.EnhancedControls;
@@ -179,6 +182,58 @@ public class ProgramTests
             Assert.Equal("Opciones", Text(p, "__main_optionsmenu"));
             return true;
         });
+    }
+
+    [Fact]
+    public void AnEnglishFileBesideTheProgramIsListedOnceAndKeepsTheSelection()
+    {
+        string english = Path.Combine(Folder, "English.lng");
+        File.WriteAllText(english, "");
+        try
+        {
+            Run(p => { MenuLater(p, "__main_languagemenu"); return true; },
+                p =>
+                {
+                    var list = Control<ComboBox>(p, "__main_langcombobox");
+                    if (list.Items.Count == 0) return false;
+                    Assert.Equal(new object[] { "English", "Spanish" }, list.Items.Cast<object>());
+                    Assert.Equal("English", list.SelectedItem);
+                    return true;
+                });
+        }
+        finally { File.Delete(english); }
+    }
+
+    // Picks a language after the current step has returned, as the error it may show is modal.
+    static void Select(b4p p, string language) => p.mainForm.BeginInvoke(new Action(() => Control<ComboBox>(p, "__main_langcombobox").SelectedItem = language));
+
+    [Fact]
+    public void LanguageFilesAreReadAsUtf8AndOneThatFailsIsClosed()
+    {
+        string broken = Path.Combine(Folder, "Broken.lng"), accented = Path.Combine(Folder, "Accented.lng");
+        File.WriteAllText(broken, "no equals sign\r\n");
+        File.WriteAllText(accented, "\"Options\" = \"Opción\";\r\n", new UTF8Encoding(false));
+        Errors = new List<string>();
+        try
+        {
+            Run(p => { Menu(p, "__main_languagemenu"); Select(p, "Broken"); return true; },
+                p => Errors.Count > 0,
+                p => { Select(p, "Accented"); return true; },
+                p =>
+                {
+                    if (Errors.Count == 1 && Text(p, "__main_optionsmenu") == "Options") return false;
+                    Assert.Contains("__main_lang_read", Assert.Single(Errors));
+                    Assert.Equal("Opción", Text(p, "__main_optionsmenu"));
+                    return true;
+                });
+            Assert.Equal("Accented", File.ReadAllLines(Preferences)[0]);
+        }
+        finally
+        {
+            Errors = null;
+            File.Delete(broken);
+            File.Delete(accented);
+        }
     }
 
     [Fact]

@@ -105,8 +105,7 @@ namespace StandinServer
                 int eq = pair.IndexOf('=');
                 if (eq < 0) continue;
                 string key = pair.Substring(0, eq);
-                // The program sends '+' as "%C5"; turn it back into '+' before decoding.
-                string value = Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' ').Replace("%C5", "%2B"));
+                string value = Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
                 if (key == "id") id = value;
                 else if (key == "f") f = value;
             }
