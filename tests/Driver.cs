@@ -61,9 +61,12 @@ static class Driver
                 // An error is taken in the message box's own loop; the run goes on, or fails, at
                 // the next tick, once the box has gone.
                 string error = TakeMessage("Basic4ppc");
-                if (error != null && Errors != null) Errors.Add(error);
-                else if (error != null && failure == null) failure = new Exception(error);
-                if (error != null) return;
+                if (error != null)
+                {
+                    if (Errors != null) Errors.Add(error);
+                    else if (failure == null) failure = new Exception(error);
+                    return;
+                }
                 CEnhancedForm calc = Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault(f => f.name == "__main_calc");
                 if (calc == null || busy) return;
                 program = program ?? (b4p)typeof(CEnhancedForm).GetField("b", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(calc);
