@@ -1,5 +1,5 @@
 // Stand-in for the BinaryFile library: writes a request body onto a stream. Written from its
-// callers in src/b4p.cs and src/b4p_aspx.cs.
+// callers in src/b4p.cs and src/b4p.Feedback.cs.
 using System.IO;
 using System.Text;
 

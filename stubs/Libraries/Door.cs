@@ -1,5 +1,6 @@
 // Stand-in for the Door library: Object holds a control, Event raises NewEvent whenever the named
-// event of its target fires. Written from its callers in src/b4p.g.cs; only the members they use.
+// event of its target fires. Written from its callers in src/b4p.AppStart.cs; only the members they
+// use.
 using System;
 using System.Windows.Forms;
 

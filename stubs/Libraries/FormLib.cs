@@ -1,5 +1,5 @@
 // Stand-in for the FormLib library: raises Resize when its form is resized. Written from its
-// caller in src/b4p.g.cs.
+// caller in src/b4p.AppStart.cs.
 using System;
 using System.Windows.Forms;
 using Dbasic;

@@ -1,7 +1,7 @@
 // Stand-in for the HTTP library: a web request sent without blocking the window, and the reading
 // of its answer. Both raise their one event on the window's thread. Requests go through the
-// platform's own proxy setting (http_proxy). Written from its callers in src/b4p.cs, src/b4p.4.cs
-// and src/b4p_aspx.cs; only the members they use.
+// platform's own proxy setting (http_proxy). Written from its callers in src/b4p.cs,
+// src/b4p.Menus.cs and src/b4p.Feedback.cs; only the members they use.
 using System;
 using System.IO;
 using System.Net;
