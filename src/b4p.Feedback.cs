@@ -15,22 +15,22 @@ __main_sendlabel.Text = __main_lang("Sending Message")+"...";
 // A previous request is unregistered before the new one replaces it, keeping one name entry per
 // control name across repeated sends.
 if (htControls["__main_request"]!=null) {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_request"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_request"]);
 }
 __main_request =new WebRequest("http://www.contact-service.example/volumecalculator/contact.php");
 htControls["__main_request"]=(object)__main_request;
-CEnhancedObject.htShemotAzamim[(object)__main_request] = "__main_request";
-__main_request.Response +=new System.EventHandler(CEnhancedObject.MetapelEruim);
+CEnhancedObject.htObjectNames[(object)__main_request] = "__main_request";
+__main_request.Response +=new System.EventHandler(CEnhancedObject.HandleEvent);
 __main_request.Method ="POST";
 __main_request.ContentType ="application/x-www-form-urlencoded";
 if (htControls["__main_stream"]!=null) {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_stream"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_stream"]);
 }
 // Any earlier stream's name mapping is dropped first, so the name table holds only the current
 // stream under "__main_stream".
 __main_stream =new BinaryFile.BinaryFile(__main_request.GetStream(),bool.Parse("true".ToLower(cul)));
 htControls["__main_stream"]=(object)__main_stream;
-CEnhancedObject.htShemotAzamim[(object)__main_stream] = "__main_stream";
+CEnhancedObject.htObjectNames[(object)__main_stream] = "__main_stream";
 var__main_OSName = "PC";
 // "WM" is reported only when cPPC is "true" in any letter case; every other value reports "PC".
 if (cPPC.ToLower(cul)=="true") {
@@ -41,14 +41,14 @@ var__main_OSName = "WM";
 var__main_line = "lang="+var__main_langselected+"&v="+var__main_versionno+"&id="+var__main_idno+"&hw="+var__main_OSName+"&width="+screenX.ToString(cul)+"&height="+screenY.ToString(cul)+"&f="+__main_replacesendchars(__main_sendtextbox.Text);
 __main_stream.WriteBytes(__main_stream.StringToBytes(var__main_line));
 if (htControls["__main_response"]!=null) {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_response"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_response"]);
 }
 // The response object and its Stream handler must exist before the request is started, or an early
 // reply would have no target.
 __main_response =new WebResponse();
 htControls["__main_response"]=(object)__main_response;
-CEnhancedObject.htShemotAzamim[(object)__main_response] = "__main_response";
-__main_response.Stream +=new System.EventHandler(CEnhancedObject.MetapelEruim);
+CEnhancedObject.htObjectNames[(object)__main_response] = "__main_response";
+__main_response.Stream +=new System.EventHandler(CEnhancedObject.HandleEvent);
 // The reply arrives asynchronously through the Response event wired above, so this method returns
 // while the label still shows the sending text.
 __main_request.GetAsyncResponse();return "";

@@ -163,7 +163,7 @@ namespace Dbasic
             quitFlag = true;
             shownForm = null;
 
-            if (CEnhancedObject.htShemotAzamim != null) CEnhancedObject.htShemotAzamim.Clear();
+            if (CEnhancedObject.htObjectNames != null) CEnhancedObject.htObjectNames.Clear();
             // Open streams are closed before the controls are disposed, and the table is emptied
             // so nothing is closed a second time.
             foreach (DictionaryEntry dict in htStreams)
@@ -535,19 +535,19 @@ namespace Dbasic
     try {
     // Any earlier request is unregistered from the name table first, so a repeated check leaves
     // only one entry for each object.
-    if(htControls["__main_notifyrequest"] != null) CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyrequest"]);
+    if(htControls["__main_notifyrequest"] != null) CEnhancedObject.htObjectNames.Remove(htControls["__main_notifyrequest"]);
     __main_notifyrequest = new HTTP.WebRequest("http://www.volume-apps.example/volumecalculator/notifications.php");
     htControls["__main_notifyrequest"] = __main_notifyrequest;
-	CEnhancedObject.htShemotAzamim[__main_notifyrequest] = "__main_notifyrequest";
-    __main_notifyrequest.Response += new System.EventHandler(CEnhancedObject.MetapelEruim);
+	CEnhancedObject.htObjectNames[__main_notifyrequest] = "__main_notifyrequest";
+    __main_notifyrequest.Response += new System.EventHandler(CEnhancedObject.HandleEvent);
     __main_notifyrequest.Method = "POST";
     __main_notifyrequest.ContentType = "application/x-www-form-urlencoded";
-    if(htControls["__main_notifystream"] != null) CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifystream"]);
+    if(htControls["__main_notifystream"] != null) CEnhancedObject.htObjectNames.Remove(htControls["__main_notifystream"]);
     // The request body has to be written through the request stream before GetAsyncResponse is
     // called.
     __main_notifystream = new BinaryFile.BinaryFile(__main_notifyrequest.GetStream(), bool.Parse(("true").ToLower(cul)));
     htControls["__main_notifystream"] = __main_notifystream;
-	CEnhancedObject.htShemotAzamim[__main_notifystream] = "__main_notifystream";
+	CEnhancedObject.htObjectNames[__main_notifystream] = "__main_notifystream";
     var__main_platformos = "PC";
     // The platform tag reports "WM" only when cPPC is "true"; the constructor sets it to "false",
     // so here it is always "PC".
@@ -558,11 +558,11 @@ namespace Dbasic
     // and id " " with a 238 by 268 screen give lang=English&v=1.1&id= &hw=PC&width=238&height=268.
     var__main_notify_url = "lang=" + var__main_langselected + "&v=" + var__main_versionno + "&id=" + var__main_idno + "&hw=" + var__main_platformos + "&width=" + screenX.ToString(cul) + "&height=" + screenY.ToString(cul);
     __main_notifystream.WriteBytes(__main_notifystream.StringToBytes(var__main_notify_url));
-    if(htControls["__main_notifyresponse"] != null) CEnhancedObject.htShemotAzamim.Remove(htControls["__main_notifyresponse"]);
+    if(htControls["__main_notifyresponse"] != null) CEnhancedObject.htObjectNames.Remove(htControls["__main_notifyresponse"]);
     __main_notifyresponse = new HTTP.WebResponse();
     htControls["__main_notifyresponse"] = __main_notifyresponse;
-	CEnhancedObject.htShemotAzamim[__main_notifyresponse] = "__main_notifyresponse";
-    __main_notifyresponse.Stream += new System.EventHandler(CEnhancedObject.MetapelEruim);
+	CEnhancedObject.htObjectNames[__main_notifyresponse] = "__main_notifyresponse";
+    __main_notifyresponse.Stream += new System.EventHandler(CEnhancedObject.HandleEvent);
     // The reply arrives asynchronously through the Stream event handler, not as a return value
     // here.
     __main_notifyrequest.GetAsyncResponse();

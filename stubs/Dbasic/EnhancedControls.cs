@@ -42,7 +42,7 @@ namespace Dbasic.EnhancedControls
     {
         readonly b4p b;
         // Each library object, to the name it is registered under.
-        public Hashtable htShemotAzamim = new Hashtable();
+        public Hashtable htObjectNames = new Hashtable();
 
         public CEnhancedObject(b4p b) { this.b = b; }
 
@@ -56,9 +56,9 @@ namespace Dbasic.EnhancedControls
         // The one handler of the library objects' events. Each of their types has a single event,
         // so the sub is the object's registered name and that event's name; an object that is no
         // longer registered (the program has closed) is ignored.
-        public void MetapelEruim(object sender, EventArgs e)
+        public void HandleEvent(object sender, EventArgs e)
         {
-            string name = htShemotAzamim[sender] as string;
+            string name = htObjectNames[sender] as string;
             if (name == null) return;
             EventInfo ev = sender.GetType().GetEvents()[0];
             Call(b, name + "_" + ev.Name.ToLower(b.cul));
