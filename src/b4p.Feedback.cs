@@ -78,14 +78,14 @@ return "";
 }
 }
 private string __main_populate_images(){ 
-string var__main_verynumitem;
+string var__main_imagefolder;
 try {
-var__main_verynumitem = "qvga/";
+var__main_imagefolder = "qvga/";
 if (scaleX>1.5) {
-var__main_verynumitem = "vga/";
+var__main_imagefolder = "vga/";
 }
 // The order of this array is relied on by index: 27 is Logo, 28 Background and 29 Panel.
-this.var__main_images = new string[]{var__main_verynumitem+"CircularBarrel.png",var__main_verynumitem+"Cone.png",var__main_verynumitem+"ConeFrustrum.png",var__main_verynumitem+"Cube.png",var__main_verynumitem+"Cylinder.png",var__main_verynumitem+"CylinderPortion1.png",var__main_verynumitem+"CylinderPortion2.png",var__main_verynumitem+"CylinderSegment.png",var__main_verynumitem+"Ellipsoid.png",var__main_verynumitem+"FrustrumCircumscribed.png",var__main_verynumitem+"FrustrumInscribed.png",var__main_verynumitem+"HollowCylinder.png",var__main_verynumitem+"HollowSphere.png",var__main_verynumitem+"Paraboloid.png",var__main_verynumitem+"ParaboloidSegment.png",var__main_verynumitem+"ParabolicBarrel.png",var__main_verynumitem+"Prism.png",var__main_verynumitem+"Pyramid.png",var__main_verynumitem+"PyramidFrustrum.png",var__main_verynumitem+"Sphere.png",var__main_verynumitem+"SphericalSector.png",var__main_verynumitem+"SphericalSegment.png",var__main_verynumitem+"SphericalWedge.png",var__main_verynumitem+"SphericalZone.png",var__main_verynumitem+"SquarePrism.png",var__main_verynumitem+"Torus.png",var__main_verynumitem+"Wedge.png",var__main_verynumitem+"Logo.png",var__main_verynumitem+"Background.png",var__main_verynumitem+"Panel.png",var__main_verynumitem+"Icon.png",var__main_verynumitem+"Notification.png"};
+this.var__main_images = new string[]{var__main_imagefolder+"CircularBarrel.png",var__main_imagefolder+"Cone.png",var__main_imagefolder+"ConeFrustrum.png",var__main_imagefolder+"Cube.png",var__main_imagefolder+"Cylinder.png",var__main_imagefolder+"CylinderPortion1.png",var__main_imagefolder+"CylinderPortion2.png",var__main_imagefolder+"CylinderSegment.png",var__main_imagefolder+"Ellipsoid.png",var__main_imagefolder+"FrustrumCircumscribed.png",var__main_imagefolder+"FrustrumInscribed.png",var__main_imagefolder+"HollowCylinder.png",var__main_imagefolder+"HollowSphere.png",var__main_imagefolder+"Paraboloid.png",var__main_imagefolder+"ParaboloidSegment.png",var__main_imagefolder+"ParabolicBarrel.png",var__main_imagefolder+"Prism.png",var__main_imagefolder+"Pyramid.png",var__main_imagefolder+"PyramidFrustrum.png",var__main_imagefolder+"Sphere.png",var__main_imagefolder+"SphericalSector.png",var__main_imagefolder+"SphericalSegment.png",var__main_imagefolder+"SphericalWedge.png",var__main_imagefolder+"SphericalZone.png",var__main_imagefolder+"SquarePrism.png",var__main_imagefolder+"Torus.png",var__main_imagefolder+"Wedge.png",var__main_imagefolder+"Logo.png",var__main_imagefolder+"Background.png",var__main_imagefolder+"Panel.png",var__main_imagefolder+"Icon.png",var__main_imagefolder+"Notification.png"};
 
 
 __main_calc.MyBitmap=Other.GetBitmapFromString(((string[])var__main_images)[28]==null?"":((string[])var__main_images)[28]);
@@ -140,7 +140,7 @@ private string __main_lang(string var__main_word){
 string var__main_result;
 string var__main_string;
 string var__main_item;
-double forstep3;
+double forlimit3;
 double forvar3;
 try {
 var__main_result = "";
@@ -150,8 +150,8 @@ var__main_item = "";
 // column 1 of the first match.
 if (!LCompareEqual(var__main_langselected,"English")) {
 var__main_string = "0";
-forstep3 = ((System.Array)var__main_langarray).GetLength(0) - 1.0;
-for (forvar3 = double.Parse(var__main_string,cul);forvar3<=forstep3;var__main_string = (forvar3 = forvar3+1.0).ToString(cul)){
+forlimit3 = ((System.Array)var__main_langarray).GetLength(0) - 1.0;
+for (forvar3 = double.Parse(var__main_string,cul);forvar3<=forlimit3;var__main_string = (forvar3 = forvar3+1.0).ToString(cul)){
 var__main_item = ((string[,])var__main_langarray)[((var__main_string=="")?0:(int)double.Parse(var__main_string,cul)),0];
 if (CompareEqual(var__main_word,var__main_item==null?"":var__main_item)) {
 var__main_result = ((string[,])var__main_langarray)[((var__main_string=="")?0:(int)double.Parse(var__main_string,cul)),1];

@@ -14,7 +14,7 @@ private string __main_defaultlabels(string var__main_clearlabel)
 {string _result = "";
 string _surfacearea = "";
 string _volume = "";
-string _strsurfacearea = "";
+string _volumesign = "";
 try {
 // A "true" argument clears only the directions label and returns early. The formula labels are
 // left as they were.
@@ -205,11 +205,11 @@ if (_setdone==true || _switchblock != "") break;
 _switchblock = "0";
 } 
 
-_strsurfacearea = " = ";
+_volumesign = " = ";
 // Codes below 2 (Circular Barrel "0" and Ellipsoid-Lemon "1") have approximate formulas, so they
 // get "≈" instead of "=". An empty selection parses as 0 and also gets "≈".
 if((var__main_shapeselected==""?0d:double.Parse(var__main_shapeselected,cul))<2) {
-_strsurfacearea = " ≈ ";
+_volumesign = " ≈ ";
 }
 // In trial mode only the Spherical Segment ("73") keeps its formulas. Every other shape shows the
 // trial text in place of the volume and surface-area formulas.
@@ -218,9 +218,9 @@ if (var__main_trialversion.ToLower(cul)=="true" && (((""+var__main_shapeselected
 _volume = __main_lang((("Full Version Only")+""));
 _surfacearea = (("volumetools.example")+"");
 }
-__main_volumelabel.Text = __main_lang((("V")+"")) + _strsurfacearea + _volume;
+__main_volumelabel.Text = __main_lang((("V")+"")) + _volumesign + _volume;
 __main_surfacearealabel.Text = __main_lang((("SA")+"")) + " = " + _surfacearea;
-var__main_formulatext = __main_lang((("Volume")+"")) + _strsurfacearea + _volume;
+var__main_formulatext = __main_lang((("Volume")+"")) + _volumesign + _volume;
 // The surface-area lines and the footnote in _result are added only for shapes that set a
 // surface-area formula. For other shapes _result stays empty and is not shown.
 if (_surfacearea!="") {
@@ -245,7 +245,7 @@ return "";
 private string __main_loadcombobox()
 {string _switchvar = "";
 string _index = "";
-string _controlarray = "";
+string _fileindex = "";
 string _addvalue = "";
 try {
 //Load the list of languages
@@ -259,15 +259,15 @@ __main_langcombobox.Items.Clear();
 // value is discarded.
 Other.FileSearch(("__main_langfiles"),((string)(b4pdir)),"*.lng").ToString(cul);
 __main_langcombobox.Items.Add(("English"));
-_controlarray = "0";
+_fileindex = "0";
 // If no language files are found, the upper bound is -1, the loop does not run, and only English
 // is listed at index 0.
-double _grandcy = ((ArrayList)(htControls[("__main_langfiles")])).Count - 1;
-double _counterY = double.Parse(_controlarray, cul);
-for(; _counterY <= _grandcy; _counterY = _counterY + 1) {
+double _lastfile = ((ArrayList)(htControls[("__main_langfiles")])).Count - 1;
+double _counterY = double.Parse(_fileindex, cul);
+for(; _counterY <= _lastfile; _counterY = _counterY + 1) {
 // The path is split on either kind of slash, and the last piece is the file name shown without
 // ".lng".
-var__main_path = (((ArrayList)(htControls[("__main_langfiles")]))[((int)(((""+_controlarray)=="")?0d:double.Parse(_controlarray,cul)))].ToString()).Split('\\', '/');
+var__main_path = (((ArrayList)(htControls[("__main_langfiles")]))[((int)(((""+_fileindex)=="")?0d:double.Parse(_fileindex,cul)))].ToString()).Split('\\', '/');
 _addvalue = var__main_path[((int)(((var__main_path.GetLength(0)))-1))];
 _switchvar = _addvalue == null ? "" : _addvalue;
 _switchvar = _switchvar.Replace(".lng","");
@@ -282,7 +282,7 @@ _index = __main_langcombobox.Items.IndexOf(_switchvar).ToString(cul);
 
 }
 
-_controlarray = (_counterY + 1).ToString(cul);
+_fileindex = (_counterY + 1).ToString(cul);
 } 
 
 // If the saved language matches no file, _index is still "0" and English is selected.

@@ -119,7 +119,6 @@ namespace Dbasic
 			string myIDNo = "";
 			string myShapeSelected = "";
 			string myDegSelected = "";
-			string ImageNo = "";
 			CEnhancedTimer NotifyTimer;
 			string calcname;
 			CEnhancedImage notify;

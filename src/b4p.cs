@@ -44,7 +44,6 @@ namespace Dbasic
     public CHtControls htControls = new CHtControls();
     public bool quitFlag = false;
     Other Other;
-    string[] localVars;
 
     public string dateFormat;
     public string timeFormat;
@@ -615,12 +614,12 @@ namespace Dbasic
     string __main_aboutload()
     {
     string var__main_tempbitmap = "";
-    string var__main_tempsize = "";
+    string var__main_tempbackground = "";
     try {
     // Images are picked by fixed index from the images array, so the order of that array must not
     // change.
-    var__main_tempsize = ((string[])var__main_images)[28];
-    __main_about.MyBitmap = this.Other.GetBitmapFromString((var__main_tempsize == null)? "": var__main_tempsize);
+    var__main_tempbackground = ((string[])var__main_images)[28];
+    __main_about.MyBitmap = this.Other.GetBitmapFromString((var__main_tempbackground == null)? "": var__main_tempbackground);
     string var__main_tempform = Other.FixRuntimeControlName("About", "main").ToLower(cul);
     CEnhancedImage tempCtrl = new CEnhancedImage(this);
     tempCtrl.name = "_" + Other.FixRuntimeControlName("logoAboutImage", "main").ToLower(cul);
@@ -682,7 +681,6 @@ namespace Dbasic
     string var__main_langfilename = "";
     string var__main_readline = "";
     string var__main_topline = "";
-    string var__main_retvals = "";
     string var__main_checkline = "";
     string var__main_dirread = "";
     string var__main_lang_counter = "";
@@ -710,8 +708,6 @@ namespace Dbasic
     var__main_language = var__main_readline.Split(("=").ToCharArray());
     ((string[,])var__main_langarray)[(int)((var__main_lang_counter == "")? 0: double.Parse(var__main_lang_counter, cul)), 0] = ((string[])var__main_language)[0];
     ((string[,])var__main_langarray)[(int)((var__main_lang_counter == "")? 0: double.Parse(var__main_lang_counter, cul)), 1] = ((string[])var__main_language)[1];
-    // retvals collects "key|value" lines but is not returned.
-    var__main_retvals = var__main_retvals + ((string[,])var__main_langarray)[(int)((var__main_lang_counter == "")? 0: double.Parse(var__main_lang_counter, cul)), 0] + "|" + ((string[,])var__main_langarray)[(int)((var__main_lang_counter == "")? 0: double.Parse(var__main_lang_counter, cul)), 1] + "\r\n";
     var__main_lang_counter = (((var__main_lang_counter == "")? 0: double.Parse(var__main_lang_counter, cul)) + 1).ToString(cul);
     }
     if((var__main_dirread = ((System.IO.StreamReader)htStreams["_main_c1"]).ReadLine()) != null) {
