@@ -14,7 +14,7 @@ namespace Dbasic
                 }
 
                 #region Door.Object
-                __main_ainputobj = new Door.Object(System.Boolean.Parse("false".ToLower(cul)));
+                __main_ainputobj = new Door.Object(false);
                 htControls["__main_ainputobj"] = __main_ainputobj;
                 CEnhancedObject.htObjectNames[__main_ainputobj] = "__main_ainputobj";
                 __main_ainputobj.FromControl((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "aInput"));
@@ -36,7 +36,7 @@ namespace Dbasic
                     CEnhancedObject.htObjectNames.Remove(htControls["__main_binputobj"]);
                 }
 
-                __main_binputobj = new Door.Object(System.Boolean.Parse("false".ToLower(cul)));
+                __main_binputobj = new Door.Object(false);
                 htControls["__main_binputobj"] = __main_binputobj;
                 CEnhancedObject.htObjectNames[__main_binputobj] = "__main_binputobj";
                 __main_binputobj.FromControl((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "bInput"));
@@ -58,7 +58,7 @@ namespace Dbasic
                     CEnhancedObject.htObjectNames.Remove(htControls["__main_cinputobj"]);
                 }
 
-                __main_cinputobj = new Door.Object(System.Boolean.Parse("false".ToLower(cul)));
+                __main_cinputobj = new Door.Object(false);
                 htControls["__main_cinputobj"] = __main_cinputobj;
                 CEnhancedObject.htObjectNames[__main_cinputobj] = "__main_cinputobj";
                 __main_cinputobj.FromControl((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "cInput"));
@@ -80,7 +80,7 @@ namespace Dbasic
                     CEnhancedObject.htObjectNames.Remove(htControls["__main_dinputobj"]);
                 }
 
-                __main_dinputobj = new Door.Object(System.Boolean.Parse("false".ToLower(cul)));
+                __main_dinputobj = new Door.Object(false);
                 htControls["__main_dinputobj"] = __main_dinputobj;
                 CEnhancedObject.htObjectNames[__main_dinputobj] = "__main_dinputobj";
                 __main_dinputobj.FromControl((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "dInput"));
@@ -102,7 +102,7 @@ namespace Dbasic
                     CEnhancedObject.htObjectNames.Remove(htControls["__main_einputobj"]);
                 }
 
-                __main_einputobj = new Door.Object(System.Boolean.Parse("false".ToLower(cul)));
+                __main_einputobj = new Door.Object(false);
                 htControls["__main_einputobj"] = __main_einputobj;
                 CEnhancedObject.htObjectNames[__main_einputobj] = "__main_einputobj";
                 __main_einputobj.FromControl((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "eInput"));

@@ -28,7 +28,7 @@ CEnhancedObject.htObjectNames.Remove(htControls["__main_stream"]);
 }
 // Any earlier stream's name mapping is dropped first, so the name table holds only the current
 // stream under "__main_stream".
-__main_stream =new BinaryFile.BinaryFile(__main_request.GetStream(),bool.Parse("true".ToLower(cul)));
+__main_stream =new BinaryFile.BinaryFile(__main_request.GetStream(),true);
 htControls["__main_stream"]=(object)__main_stream;
 CEnhancedObject.htObjectNames[(object)__main_stream] = "__main_stream";
 var__main_OSName = "PC";

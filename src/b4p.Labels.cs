@@ -739,38 +739,38 @@ string _switchblock = var__main_numberofinputs;
 while (true) {
 if (_switchblock ==  "1") {
 //  Update inputbox visibility
-__main_binput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_blabel.Visible = bool.Parse((("True")+"").ToLower(cul));
+__main_binput.Visible = true;
+__main_blabel.Visible = true;
 _setdone = true;
 }
 else if (_switchblock ==  "2") {
 //  Update inputbox visibility
-__main_binput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_blabel.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_cinput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_clabel.Visible = bool.Parse((("True")+"").ToLower(cul));
+__main_binput.Visible = true;
+__main_blabel.Visible = true;
+__main_cinput.Visible = true;
+__main_clabel.Visible = true;
 _setdone = true;
 }
 else if (_switchblock ==  "3") {
 //  Update inputbox visibility
-__main_binput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_blabel.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_cinput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_clabel.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_dinput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_dlabel.Visible = bool.Parse((("True")+"").ToLower(cul));
+__main_binput.Visible = true;
+__main_blabel.Visible = true;
+__main_cinput.Visible = true;
+__main_clabel.Visible = true;
+__main_dinput.Visible = true;
+__main_dlabel.Visible = true;
 _setdone = true;
 }
 else if (_switchblock ==  "4") {
 //  Update inputbox visibility
-__main_binput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_blabel.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_cinput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_clabel.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_dinput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_dlabel.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_einput.Visible = bool.Parse((("True")+"").ToLower(cul));
-__main_elabel.Visible = bool.Parse((("True")+"").ToLower(cul));
+__main_binput.Visible = true;
+__main_blabel.Visible = true;
+__main_cinput.Visible = true;
+__main_clabel.Visible = true;
+__main_dinput.Visible = true;
+__main_dlabel.Visible = true;
+__main_einput.Visible = true;
+__main_elabel.Visible = true;
 _setdone = true;
 }
 // The block runs once; the fallback to "0" matches no case.
@@ -894,7 +894,7 @@ private string __main_notifytimer_tick()
 {try {
 //Check for more notifications
 __main_checknotifications();
-((CEnhancedTimer)(htControls[("__main_notifytimer")])).Enabled = bool.Parse((("False")+"").ToLower(cul));
+((CEnhancedTimer)(htControls[("__main_notifytimer")])).Enabled = false;
 
  return "";
 }

@@ -169,7 +169,7 @@ namespace Dbasic
 					NotifyTimer.AddEvents();
 
 					((CEnhancedTimer)htControls["__main_notifytimer"]).Interval = 1000*2;
-					((CEnhancedTimer)htControls["__main_notifytimer"]).Enabled = bool.Parse("true".ToLower(cul));
+					((CEnhancedTimer)htControls["__main_notifytimer"]).Enabled = true;
 				}
 				else 		
 				{
@@ -254,7 +254,7 @@ namespace Dbasic
 						{ 
 							if (((int)var__main_key[0]).ToString(cul)!="46") 
 							{ 
-								__main_cinput.handled = bool.Parse("true");
+								__main_cinput.handled = true;
 
 								return "";
 
@@ -404,14 +404,14 @@ namespace Dbasic
 				if (var__main_degselected.ToLower(cul)=="true") 
 				{
 					__main_deglabel.Text = __main_lang("deg");
-					__main_degreesmenu.Checked = bool.Parse("true".ToLower(cul));
-					__main_radiansmenu.Checked = bool.Parse("false".ToLower(cul));
+					__main_degreesmenu.Checked = true;
+					__main_radiansmenu.Checked = false;
 				}
 				else 
 				{
 					__main_deglabel.Text = __main_lang("rad");
-					__main_radiansmenu.Checked = bool.Parse("true".ToLower(cul));
-					__main_degreesmenu.Checked = bool.Parse("false".ToLower(cul));
+					__main_radiansmenu.Checked = true;
+					__main_degreesmenu.Checked = false;
 				}
 
 				if (var__main_calculationperformed.ToLower(cul)=="true") 

@@ -26,50 +26,50 @@ namespace Dbasic
                         // Only the first input stays visible after the reset. Shapes whose case
                         // never calls __main_showinputs, the cube "20" and the sphere "71",
                         // therefore end with that single input.
-                        __main_ainput.Visible = (bool.Parse(("true").ToLower(cul)));
+                        __main_ainput.Visible = true;
                         // The b to e inputs and labels are hidden here so nothing left over from
                         // the previous shape stays on screen. The case below shows them again
                         // through __main_showinputs.
-                        __main_binput.Visible = (bool.Parse(("false").ToLower(cul)));
-                        __main_blabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                        __main_cinput.Visible = (bool.Parse(("false").ToLower(cul)));
-                        __main_clabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                        __main_dinput.Visible = (bool.Parse(("false").ToLower(cul)));
-                        __main_dlabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                        __main_einput.Visible = (bool.Parse(("false").ToLower(cul)));
-                        __main_elabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                        __main_binput.Visible = false;
+                        __main_blabel.Visible = false;
+                        __main_cinput.Visible = false;
+                        __main_clabel.Visible = false;
+                        __main_dinput.Visible = false;
+                        __main_dlabel.Visible = false;
+                        __main_einput.Visible = false;
+                        __main_elabel.Visible = false;
                         // The degree label is hidden by default. Only the spherical wedge case
                         // "75" turns it back on, because its second input is the angle φ.
-                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                        __main_deglabel.Visible = false;
                         // Every shape menu item is unchecked before the switch so that at most one
                         // item ends up checked. Without this, the previously chosen shape would
                         // stay ticked beside the new one.
-                        __main_circularbarrelmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_conemenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_conefrustrummenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_cubemenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_cylindermenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_cylinderportionmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_cylindersegmentmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_ellipsoidmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_pyramidfrustrumcircmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_pyramidfrustruminmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_hollowcylindermenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_hollowspheremenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_paraboloidmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_paraboloidsegmentmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_parabolicbarrelmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_prismmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_pyramidmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_pyramidfrustrumsidemenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_spheremenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_sphericalsectormenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_sphericalsegmentmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_sphericalwedgemenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_sphericalzonemenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_squareprismmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_torusmenu.Checked = (bool.Parse(("false").ToLower(cul)));
-                        __main_wedgemenu.Checked = (bool.Parse(("false").ToLower(cul)));
+                        __main_circularbarrelmenu.Checked = false;
+                        __main_conemenu.Checked = false;
+                        __main_conefrustrummenu.Checked = false;
+                        __main_cubemenu.Checked = false;
+                        __main_cylindermenu.Checked = false;
+                        __main_cylinderportionmenu.Checked = false;
+                        __main_cylindersegmentmenu.Checked = false;
+                        __main_ellipsoidmenu.Checked = false;
+                        __main_pyramidfrustrumcircmenu.Checked = false;
+                        __main_pyramidfrustruminmenu.Checked = false;
+                        __main_hollowcylindermenu.Checked = false;
+                        __main_hollowspheremenu.Checked = false;
+                        __main_paraboloidmenu.Checked = false;
+                        __main_paraboloidsegmentmenu.Checked = false;
+                        __main_parabolicbarrelmenu.Checked = false;
+                        __main_prismmenu.Checked = false;
+                        __main_pyramidmenu.Checked = false;
+                        __main_pyramidfrustrumsidemenu.Checked = false;
+                        __main_spheremenu.Checked = false;
+                        __main_sphericalsectormenu.Checked = false;
+                        __main_sphericalsegmentmenu.Checked = false;
+                        __main_sphericalwedgemenu.Checked = false;
+                        __main_sphericalzonemenu.Checked = false;
+                        __main_squareprismmenu.Checked = false;
+                        __main_torusmenu.Checked = false;
+                        __main_wedgemenu.Checked = false;
                         // matched records whether any case ran. Together with selected it decides
                         // whether the loop makes a second pass.
                         bool matched = false;
@@ -89,7 +89,7 @@ namespace Dbasic
                                      // Labels are set before __main_showinputs. Label text set for
                                      // an input that stays hidden is kept for later but not shown.
                                      case "0": 
-                                        __main_circularbarrelmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_circularbarrelmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[0] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
@@ -98,50 +98,50 @@ namespace Dbasic
                                         // and sets how many inputs appear beyond the first. Here
                                         // that is 2, for r, R and h.
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
                                         // Surface area is not shown for this shape. The label is
                                         // set per case, so every case must set it explicitly, or
                                         // the previous shape's setting would remain.
-                                        __main_surfacearealabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_surfacearealabel.Visible = false;
                                         // The directions text goes through __main_lang, so the key
                                         // strings here must match the translation lookup exactly.
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "1": 
-                                        __main_parabolicbarrelmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_parabolicbarrelmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[15] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = false;
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "10": 
-                                        __main_conemenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_conemenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[1] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "s";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter any two inputs"));
                                         matched=true;
                                      break;
                                      case "11": 
-                                        __main_conefrustrummenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_conefrustrummenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[2] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
                                         __main_dlabel.Text = "s";
                                         __main_showinputs(("3"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         // The directions are built from translated pieces with the
                                         // symbols R and r kept literal, because the symbols are
                                         // not translated.
@@ -149,101 +149,101 @@ namespace Dbasic
                                         matched=true;
                                      break;
                                      case "20": 
-                                        __main_cubemenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_cubemenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[3] ?? "");
                                         __main_alabel.Text = "s";
                                         // The cube sets only the first label and calls no
                                         // showinputs, so just one input is in use.
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter one input"));
                                         matched=true;
                                      break;
                                      case "30": 
-                                        __main_cylindermenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_cylindermenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[4] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_showinputs(("1"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter both inputs"));
                                         matched=true;
                                      break;
                                      case "31": 
-                                        __main_cylinderportionmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_cylinderportionmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[5] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "H";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "32": 
-                                        __main_hollowcylindermenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_hollowcylindermenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[11] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = false;
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "33": 
-                                        __main_cylindersegmentmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_cylindersegmentmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[7] ?? "");
                                         __main_alabel.Text = "h";
                                         __main_blabel.Text = "r";
                                         __main_clabel.Text = "b";
                                         __main_dlabel.Text = "c";
                                         __main_showinputs(("3"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter")) + " h + " + __main_lang(("any two inputs"));
                                         matched=true;
                                      break;
                                      case "40": 
-                                        __main_paraboloidmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_paraboloidmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[13] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_showinputs(("1"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter both inputs"));
                                         matched=true;
                                      break;
                                      case "41": 
-                                        __main_paraboloidsegmentmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_paraboloidsegmentmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[14] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = false;
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "50": 
-                                        __main_squareprismmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_squareprismmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[24] ?? "");
                                         __main_alabel.Text = "a";
                                         __main_blabel.Text = "b";
                                         __main_clabel.Text = "c";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "51": 
-                                        __main_prismmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_prismmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[16] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
@@ -251,8 +251,8 @@ namespace Dbasic
                                         __main_dlabel.Text = "R";
                                         __main_elabel.Text = "s";
                                         __main_showinputs(("4"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         // The prism and pyramid cases use all five labels, and n
                                         // is the number of sides. The "(# " fragment is literal
                                         // text between the translated words.
@@ -260,7 +260,7 @@ namespace Dbasic
                                         matched=true;
                                      break;
                                      case "60": 
-                                        __main_pyramidmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_pyramidmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[17] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
@@ -268,152 +268,152 @@ namespace Dbasic
                                         __main_dlabel.Text = "R";
                                         __main_elabel.Text = "s";
                                         __main_showinputs(("4"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter")) + " n(# " + __main_lang(("of sides")) + ") + h + " + __main_lang(("any one input"));
                                         matched=true;
                                      break;
                                      case "61": 
-                                        __main_pyramidfrustrumsidemenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_pyramidfrustrumsidemenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[18] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "s";
                                         __main_dlabel.Text = "S";
                                         __main_showinputs(("3"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter")) + " n(# " + __main_lang(("of sides")) + ") + " + __main_lang(("all inputs"));
                                         matched=true;
                                      break;
                                      case "62": 
-                                        __main_pyramidfrustrumcircmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_pyramidfrustrumcircmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[9] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "r";
                                         __main_dlabel.Text = "R";
                                         __main_showinputs(("3"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter")) + " n(# " + __main_lang(("of sides")) + ") + " + __main_lang(("all inputs"));
                                         matched=true;
                                      break;
                                      case "63": 
-                                        __main_pyramidfrustruminmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_pyramidfrustruminmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[10] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "r";
                                         __main_dlabel.Text = "R";
                                         __main_showinputs(("3"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter")) + " n(# " + __main_lang(("of sides")) + ") + " + __main_lang(("all inputs"));
                                         matched=true;
                                      break;
                                      case "70": 
-                                        __main_ellipsoidmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_ellipsoidmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[8] ?? "");
                                         __main_alabel.Text = "a";
                                         __main_blabel.Text = "b";
                                         __main_clabel.Text = "c";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = false;
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "71": 
-                                        __main_spheremenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_spheremenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[19] ?? "");
                                         __main_alabel.Text = "r";
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter one input"));
                                         matched=true;
                                      break;
                                      case "72": 
-                                        __main_sphericalsectormenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_sphericalsectormenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[20] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "c";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter any two inputs"));
                                         matched=true;
                                      break;
                                      case "73": 
-                                        __main_sphericalsegmentmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_sphericalsegmentmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[21] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "c";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter any two inputs"));
                                         matched=true;
                                      break;
                                      case "74": 
-                                        __main_sphericalzonemenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_sphericalzonemenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[23] ?? "");
                                         __main_alabel.Text = "h";
                                         __main_blabel.Text = "c";
                                         __main_clabel.Text = "C";
                                         __main_showinputs(("2"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter all three inputs"));
                                         matched=true;
                                      break;
                                      case "75": 
-                                        __main_sphericalwedgemenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_sphericalwedgemenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[22] ?? "");
                                         __main_alabel.Text = "r";
                                         // φ is an angle, which is why this is the only case that
                                         // makes the degree label visible.
                                         __main_blabel.Text = "φ";
                                         __main_showinputs(("1"));
-                                        __main_deglabel.Visible = (bool.Parse(("true").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = true;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter both inputs"));
                                         matched=true;
                                      break;
                                      case "76": 
-                                        __main_hollowspheremenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_hollowspheremenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[12] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_showinputs(("1"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = false;
                                         __main_directionslabel.Text = __main_lang(("Enter both inputs"));
                                         matched=true;
                                      break;
                                      case "80": 
-                                        __main_torusmenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_torusmenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[25] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_showinputs(("1"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("true").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = true;
                                         __main_directionslabel.Text = __main_lang(("Enter both inputs"));
                                         matched=true;
                                      break;
                                      case "90": 
-                                        __main_wedgemenu.Checked = (bool.Parse(("true").ToLower(cul)));
+                                        __main_wedgemenu.Checked = true;
                                         __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[26] ?? "");
                                         __main_alabel.Text = "a";
                                         __main_blabel.Text = "b";
                                         __main_clabel.Text = "c";
                                         __main_dlabel.Text = "h";
                                         __main_showinputs(("3"));
-                                        __main_deglabel.Visible = (bool.Parse(("false").ToLower(cul)));
-                                        __main_surfacearealabel.Visible = (bool.Parse(("false").ToLower(cul)));
+                                        __main_deglabel.Visible = false;
+                                        __main_surfacearealabel.Visible = false;
                                         // The wedge is the only shape that asks for four inputs:
                                         // a, b, c and h.
                                         __main_directionslabel.Text = __main_lang(("Enter all four inputs"));

@@ -544,7 +544,7 @@ namespace Dbasic
     if(htControls["__main_notifystream"] != null) CEnhancedObject.htObjectNames.Remove(htControls["__main_notifystream"]);
     // The request body has to be written through the request stream before GetAsyncResponse is
     // called.
-    __main_notifystream = new BinaryFile.BinaryFile(__main_notifyrequest.GetStream(), bool.Parse(("true").ToLower(cul)));
+    __main_notifystream = new BinaryFile.BinaryFile(__main_notifyrequest.GetStream(), true);
     htControls["__main_notifystream"] = __main_notifystream;
 	CEnhancedObject.htObjectNames[__main_notifystream] = "__main_notifystream";
     var__main_platformos = "PC";
@@ -653,7 +653,7 @@ namespace Dbasic
     else {
     __main_notificationslabel.ForeColor = Color.FromArgb(-65536);
     __main_notificationslabel.Text = __main_lang("New") + " " + __main_lang("Notification") + ":";
-    ((CEnhancedImage)htControls["__main_notificationimage"]).Visible = bool.Parse(("false").ToLower(cul));
+    ((CEnhancedImage)htControls["__main_notificationimage"]).Visible = false;
     var__main_notifylook = "true";
     }
     __main_sendtextbox.Text = "";
