@@ -18,8 +18,8 @@ if (htControls["__main_request"]!=null) {
 CEnhancedObject.htObjectNames.Remove(htControls["__main_request"]);
 }
 __main_request =new WebRequest("http://www.contact-service.example/volumecalculator/contact.php");
-htControls["__main_request"]=(object)__main_request;
-CEnhancedObject.htObjectNames[(object)__main_request] = "__main_request";
+htControls["__main_request"]=__main_request;
+CEnhancedObject.htObjectNames[__main_request] = "__main_request";
 __main_request.Response +=new System.EventHandler(CEnhancedObject.HandleEvent);
 __main_request.Method ="POST";
 __main_request.ContentType ="application/x-www-form-urlencoded";
@@ -29,8 +29,8 @@ CEnhancedObject.htObjectNames.Remove(htControls["__main_stream"]);
 // Any earlier stream's name mapping is dropped first, so the name table holds only the current
 // stream under "__main_stream".
 __main_stream =new BinaryFile.BinaryFile(__main_request.GetStream(),true);
-htControls["__main_stream"]=(object)__main_stream;
-CEnhancedObject.htObjectNames[(object)__main_stream] = "__main_stream";
+htControls["__main_stream"]=__main_stream;
+CEnhancedObject.htObjectNames[__main_stream] = "__main_stream";
 var__main_OSName = "PC";
 // "WM" is reported only when cPPC is "true" in any letter case; every other value reports "PC".
 if (cPPC.ToLower(cul)=="true") {
@@ -46,8 +46,8 @@ CEnhancedObject.htObjectNames.Remove(htControls["__main_response"]);
 // The response object and its Stream handler must exist before the request is started, or an early
 // reply would have no target.
 __main_response =new WebResponse();
-htControls["__main_response"]=(object)__main_response;
-CEnhancedObject.htObjectNames[(object)__main_response] = "__main_response";
+htControls["__main_response"]=__main_response;
+CEnhancedObject.htObjectNames[__main_response] = "__main_response";
 __main_response.Stream +=new System.EventHandler(CEnhancedObject.HandleEvent);
 // The reply arrives asynchronously through the Response event wired above, so this method returns
 // while the label still shows the sending text.
@@ -88,9 +88,9 @@ var__main_imagefolder = "vga/";
 this.var__main_images = new string[]{var__main_imagefolder+"CircularBarrel.png",var__main_imagefolder+"Cone.png",var__main_imagefolder+"ConeFrustrum.png",var__main_imagefolder+"Cube.png",var__main_imagefolder+"Cylinder.png",var__main_imagefolder+"CylinderPortion1.png",var__main_imagefolder+"CylinderPortion2.png",var__main_imagefolder+"CylinderSegment.png",var__main_imagefolder+"Ellipsoid.png",var__main_imagefolder+"FrustrumCircumscribed.png",var__main_imagefolder+"FrustrumInscribed.png",var__main_imagefolder+"HollowCylinder.png",var__main_imagefolder+"HollowSphere.png",var__main_imagefolder+"Paraboloid.png",var__main_imagefolder+"ParaboloidSegment.png",var__main_imagefolder+"ParabolicBarrel.png",var__main_imagefolder+"Prism.png",var__main_imagefolder+"Pyramid.png",var__main_imagefolder+"PyramidFrustrum.png",var__main_imagefolder+"Sphere.png",var__main_imagefolder+"SphericalSector.png",var__main_imagefolder+"SphericalSegment.png",var__main_imagefolder+"SphericalWedge.png",var__main_imagefolder+"SphericalZone.png",var__main_imagefolder+"SquarePrism.png",var__main_imagefolder+"Torus.png",var__main_imagefolder+"Wedge.png",var__main_imagefolder+"Logo.png",var__main_imagefolder+"Background.png",var__main_imagefolder+"Panel.png",var__main_imagefolder+"Icon.png",var__main_imagefolder+"Notification.png"};
 
 
-__main_calc.MyBitmap=Other.GetBitmapFromString(((string[])var__main_images)[28]==null?"":((string[])var__main_images)[28]);
-__main_logoimage.MyBitmap=Other.GetBitmapFromString(((string[])var__main_images)[27]==null?"":((string[])var__main_images)[27]);
-__main_rightedgeimage.MyBitmap=Other.GetBitmapFromString(((string[])var__main_images)[29]==null?"":((string[])var__main_images)[29]);return "";
+__main_calc.MyBitmap=Other.GetBitmapFromString(var__main_images[28]==null?"":var__main_images[28]);
+__main_logoimage.MyBitmap=Other.GetBitmapFromString(var__main_images[27]==null?"":var__main_images[27]);
+__main_rightedgeimage.MyBitmap=Other.GetBitmapFromString(var__main_images[29]==null?"":var__main_images[29]);return "";
 }
 catch (Exception ex){
 ShowError(ex,"__main_populate_images");

@@ -257,7 +257,7 @@ var__main_ignorelang = "true";
 __main_langcombobox.Items.Clear();
 // The search fills the "__main_langfiles" list with the paths of the *.lng files found; the return
 // value is discarded.
-Other.FileSearch(("__main_langfiles"),((string)(b4pdir)),"*.lng").ToString(cul);
+Other.FileSearch(("__main_langfiles"),b4pdir,"*.lng").ToString(cul);
 __main_langcombobox.Items.Add(("English"));
 _fileindex = "0";
 // If no language files are found, the upper bound is -1, the loop does not run, and only English
@@ -560,7 +560,7 @@ return "";
 //## CSharpCode.Code
 private string __main_runningtotal(string var__main_tobechanged)
 {try {
-System.Windows.Forms.MessageBox.Show((string)(var__main_tobechanged),((string)(__main_lang((("Total Volume")+"")))),System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.None,System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+System.Windows.Forms.MessageBox.Show(var__main_tobechanged,__main_lang((("Total Volume")+"")),System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.None,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
  return "";
 }

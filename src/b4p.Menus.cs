@@ -35,7 +35,7 @@ namespace Dbasic
 			{
 				// The result of the dialog is not used. The call only displays the current formula
 				// text.
-				System.Windows.Forms.MessageBox.Show(var__main_formulatext,__main_lang("Formula"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+				System.Windows.Forms.MessageBox.Show(var__main_formulatext,__main_lang("Formula"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				return "";
 			}
@@ -190,7 +190,7 @@ namespace Dbasic
 					notify.AddEvents();
 
 					((CEnhancedImage)htControls["__main_notificationimage"]).MyImageMode = "cstretchimage";
-					((CEnhancedImage)htControls["__main_notificationimage"]).MyBitmap = Other.GetBitmapFromString((((string[])var__main_images)[31] == null ? "" : ((string[])var__main_images)[31]));
+					((CEnhancedImage)htControls["__main_notificationimage"]).MyBitmap = Other.GetBitmapFromString((var__main_images[31] == null ? "" : var__main_images[31]));
 					((CEnhancedImage)htControls["__main_notificationimage"]).BringToFront();
 				}
 

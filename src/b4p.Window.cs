@@ -90,7 +90,7 @@ namespace Dbasic
                                      // an input that stays hidden is kept for later but not shown.
                                      case "0": 
                                         __main_circularbarrelmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[0] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[0] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
@@ -110,7 +110,7 @@ namespace Dbasic
                                      break;
                                      case "1": 
                                         __main_parabolicbarrelmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[15] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[15] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
@@ -122,7 +122,7 @@ namespace Dbasic
                                      break;
                                      case "10": 
                                         __main_conemenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[1] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[1] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "s";
@@ -134,7 +134,7 @@ namespace Dbasic
                                      break;
                                      case "11": 
                                         __main_conefrustrummenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[2] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[2] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
@@ -150,7 +150,7 @@ namespace Dbasic
                                      break;
                                      case "20": 
                                         __main_cubemenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[3] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[3] ?? "");
                                         __main_alabel.Text = "s";
                                         // The cube sets only the first label and calls no
                                         // showinputs, so just one input is in use.
@@ -161,7 +161,7 @@ namespace Dbasic
                                      break;
                                      case "30": 
                                         __main_cylindermenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[4] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[4] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_showinputs(("1"));
@@ -172,7 +172,7 @@ namespace Dbasic
                                      break;
                                      case "31": 
                                         __main_cylinderportionmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[5] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[5] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "H";
@@ -184,7 +184,7 @@ namespace Dbasic
                                      break;
                                      case "32": 
                                         __main_hollowcylindermenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[11] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[11] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
@@ -196,7 +196,7 @@ namespace Dbasic
                                      break;
                                      case "33": 
                                         __main_cylindersegmentmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[7] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[7] ?? "");
                                         __main_alabel.Text = "h";
                                         __main_blabel.Text = "r";
                                         __main_clabel.Text = "b";
@@ -209,7 +209,7 @@ namespace Dbasic
                                      break;
                                      case "40": 
                                         __main_paraboloidmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[13] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[13] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_showinputs(("1"));
@@ -220,7 +220,7 @@ namespace Dbasic
                                      break;
                                      case "41": 
                                         __main_paraboloidsegmentmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[14] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[14] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_clabel.Text = "h";
@@ -232,7 +232,7 @@ namespace Dbasic
                                      break;
                                      case "50": 
                                         __main_squareprismmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[24] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[24] ?? "");
                                         __main_alabel.Text = "a";
                                         __main_blabel.Text = "b";
                                         __main_clabel.Text = "c";
@@ -244,7 +244,7 @@ namespace Dbasic
                                      break;
                                      case "51": 
                                         __main_prismmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[16] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[16] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "r";
@@ -261,7 +261,7 @@ namespace Dbasic
                                      break;
                                      case "60": 
                                         __main_pyramidmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[17] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[17] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "r";
@@ -275,7 +275,7 @@ namespace Dbasic
                                      break;
                                      case "61": 
                                         __main_pyramidfrustrumsidemenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[18] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[18] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "s";
@@ -288,7 +288,7 @@ namespace Dbasic
                                      break;
                                      case "62": 
                                         __main_pyramidfrustrumcircmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[9] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[9] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "r";
@@ -301,7 +301,7 @@ namespace Dbasic
                                      break;
                                      case "63": 
                                         __main_pyramidfrustruminmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[10] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[10] ?? "");
                                         __main_alabel.Text = "n";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "r";
@@ -314,7 +314,7 @@ namespace Dbasic
                                      break;
                                      case "70": 
                                         __main_ellipsoidmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[8] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[8] ?? "");
                                         __main_alabel.Text = "a";
                                         __main_blabel.Text = "b";
                                         __main_clabel.Text = "c";
@@ -326,7 +326,7 @@ namespace Dbasic
                                      break;
                                      case "71": 
                                         __main_spheremenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[19] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[19] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_deglabel.Visible = false;
                                         __main_surfacearealabel.Visible = true;
@@ -335,7 +335,7 @@ namespace Dbasic
                                      break;
                                      case "72": 
                                         __main_sphericalsectormenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[20] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[20] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "c";
@@ -347,7 +347,7 @@ namespace Dbasic
                                      break;
                                      case "73": 
                                         __main_sphericalsegmentmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[21] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[21] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "h";
                                         __main_clabel.Text = "c";
@@ -359,7 +359,7 @@ namespace Dbasic
                                      break;
                                      case "74": 
                                         __main_sphericalzonemenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[23] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[23] ?? "");
                                         __main_alabel.Text = "h";
                                         __main_blabel.Text = "c";
                                         __main_clabel.Text = "C";
@@ -371,7 +371,7 @@ namespace Dbasic
                                      break;
                                      case "75": 
                                         __main_sphericalwedgemenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[22] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[22] ?? "");
                                         __main_alabel.Text = "r";
                                         // φ is an angle, which is why this is the only case that
                                         // makes the degree label visible.
@@ -384,7 +384,7 @@ namespace Dbasic
                                      break;
                                      case "76": 
                                         __main_hollowspheremenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[12] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[12] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_showinputs(("1"));
@@ -395,7 +395,7 @@ namespace Dbasic
                                      break;
                                      case "80": 
                                         __main_torusmenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[25] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[25] ?? "");
                                         __main_alabel.Text = "r";
                                         __main_blabel.Text = "R";
                                         __main_showinputs(("1"));
@@ -406,7 +406,7 @@ namespace Dbasic
                                      break;
                                      case "90": 
                                         __main_wedgemenu.Checked = true;
-                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[26] ?? "");
+                                        __main_shapeimage.MyBitmap = Other.GetBitmapFromString(var__main_images[26] ?? "");
                                         __main_alabel.Text = "a";
                                         __main_blabel.Text = "b";
                                         __main_clabel.Text = "c";
@@ -461,9 +461,7 @@ namespace Dbasic
                 try 
                 {
                         // Copies whatever var__main_volumeresult holds at the moment of the click.
-                        // It is cast to string, so a value that is not a string throws and is
-                        // reported through ShowError.
-                        __main_hwclip.SetClipboardData((((string)var__main_volumeresult)));
+                        __main_hwclip.SetClipboardData(var__main_volumeresult);
 
                              return "";
                 }
@@ -500,7 +498,7 @@ namespace Dbasic
                 {
                         // Closes the main form when one exists. Otherwise CloseProgram ends the
                         // program directly.
-                        if((((bool)(mainForm != null))==true))
+                        if(mainForm != null)
                         {
                             mainForm.Close();
                         }
@@ -533,7 +531,7 @@ namespace Dbasic
                         // resize.
                         __main_rightedgeimage.Left = ((int)((screenX - 10) * 1));
                         // The calculator image is loaded again from images[28] on every resize.
-                        __main_calc.MyBitmap = Other.GetBitmapFromString(((string[])var__main_images)[28] ?? "");
+                        __main_calc.MyBitmap = Other.GetBitmapFromString(var__main_images[28] ?? "");
 
                              return "";
                 }
@@ -552,9 +550,9 @@ namespace Dbasic
                 {
                         // The bool is compared as lower-case text "false", so this branch is taken
                         // for every key that is not a digit.
-                        if((((bool)((char.IsDigit(var__main_key[(int)(0)]).ToString(cul).ToLower(cul))==(("false").ToLower(cul))))==true))
+                        if((((bool)((char.IsDigit(var__main_key[0]).ToString(cul).ToLower(cul))==(("false").ToLower(cul))))==true))
                         {
-                              switch((((int)var__main_key[(int)(0)]).ToString(cul)))
+                              switch((((int)var__main_key[0]).ToString(cul)))
                                 {
                                      case "8": 
                                      case "44": 

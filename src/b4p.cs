@@ -618,7 +618,7 @@ namespace Dbasic
     try {
     // Images are picked by fixed index from the images array, so the order of that array must not
     // change.
-    var__main_tempbackground = ((string[])var__main_images)[28];
+    var__main_tempbackground = var__main_images[28];
     __main_about.MyBitmap = this.Other.GetBitmapFromString((var__main_tempbackground == null)? "": var__main_tempbackground);
     string var__main_tempform = Other.FixRuntimeControlName("About", "main").ToLower(cul);
     CEnhancedImage tempCtrl = new CEnhancedImage(this);
@@ -637,7 +637,7 @@ namespace Dbasic
     htControls.Add(tempCtrl.name, tempCtrl);
     tempCtrl.AddEvents();
     ((CEnhancedImage)htControls["__main_logoaboutimage"]).MyImageMode = (("cstretchimage").ToLower(cul));
-    var__main_tempbitmap = ((string[])var__main_images)[30];
+    var__main_tempbitmap = var__main_images[30];
     ((CEnhancedImage)htControls["__main_logoaboutimage"]).MyBitmap = this.Other.GetBitmapFromString((var__main_tempbitmap == null)? "": var__main_tempbitmap);
     ((CEnhancedImage)htControls["__main_logoaboutimage"]).BringToFront();
     __main_loadcombobox();
