@@ -42,35 +42,35 @@ else if (_switchblock ==  "10") {
 //Cone
 _volume = "πr²h/3";
 _surfacearea = "πr√(r²+h²)";
-_result = __main_lang((("Conical surface area excluding end surface")+""));
+_result = __main_lang("Conical surface area excluding end surface");
 _setdone = true;
 }
 else if (_switchblock ==  "11") {
 //Cone - Frustrum
 _volume = "πh(R²+Rr+r²)/3";
 _surfacearea = "πs(R+r)";
-_result = __main_lang((("Conical surface area excluding end surfaces")+""));
+_result = __main_lang("Conical surface area excluding end surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "20") {
 //Cube
 _volume = "s³";
 _surfacearea = "6s²";
-_result = __main_lang((("Total area of all surfaces")+""));
+_result = __main_lang("Total area of all surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "30") {
 //Cylinder
 _volume = "πr²h";
 _surfacearea = "2πrh";
-_result = __main_lang((("Cylindrical surface area excluding end surfaces")+""));
+_result = __main_lang("Cylindrical surface area excluding end surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "31") {
 //Cylinder Portion
 _volume = "πr²(h+H)/2";
 _surfacearea = "πr(h+H)";
-_result = __main_lang((("Cylindrical surface area excluding end surfaces")+""));
+_result = __main_lang("Cylindrical surface area excluding end surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "32") {
@@ -82,14 +82,14 @@ else if (_switchblock ==  "33") {
 //Hollow Cylinder Segment
 _volume = "½[rL - c(r-b)]h";
 _surfacearea = "Lh";
-_result = __main_lang((("Cylindrical surface area excluding flat surfaces")+"")) + " " + __main_lang((("where L is the arc length")+""));
+_result = __main_lang("Cylindrical surface area excluding flat surfaces") + " " + __main_lang("where L is the arc length");
 _setdone = true;
 }
 else if (_switchblock ==  "40") {
 //Paraboloid
 _volume = "½πr²h";
 _surfacearea = "4πh{√[(r²+(r²/2h)²)]³ - (r²/2h)³}/3r²";
-_result = __main_lang((("Parabolic surface area excluding end surface")+""));
+_result = __main_lang("Parabolic surface area excluding end surface");
 _setdone = true;
 }
 else if (_switchblock ==  "41") {
@@ -101,42 +101,42 @@ else if (_switchblock ==  "50") {
 //Prism
 _volume = "abc";
 _surfacearea = "2(ab+ac+bc)";
-_result = __main_lang((("Total area of all surfaces")+""));
+_result = __main_lang("Total area of all surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "51") {
 //Pyramid
 _volume = "nhsr/2";
 _surfacearea = "ns(r + h)";
-_result = __main_lang((("Total area of all surfaces")+""));
+_result = __main_lang("Total area of all surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "60") {
 //Pyramid - Inscribed Frustrum
 _volume = "nsrh/6";
 _surfacearea = "ns√(h² + r²)/2";
-_result = __main_lang((("Area excluding end surface")+""));
+_result = __main_lang("Area excluding end surface");
 _setdone = true;
 }
 else if (_switchblock ==  "61") {
 //Pyramid - Circumscribed Frustrum
 _volume = "h{ns²/4tan(π/n) + nS²/4tan(π/n) + √[ns²/4tan(π/n) * nS²/4tan(π/n)]}/3";
 _surfacearea = "½n(s+S)√{h² + [S/2tan(π/n) - s/2tan(π/n)]²}";
-_result = __main_lang((("Area excluding end surfaces")+""));
+_result = __main_lang("Area excluding end surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "62") {
 //Pyramid - Circumscribed Frustrum
 _volume = "h{nr²tan(π/n) + nR²tan(π/n) + √[nr²tan(π/n) * nR²tan(π/n)]}/3";
 _surfacearea = "½n[2rtan(π/n) + 2Rtan(π/n)]√[h² + (R - r)²]";
-_result = __main_lang((("Area excluding end surfaces")+""));
+_result = __main_lang("Area excluding end surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "63") {
 //Pyramid - Inscribed Frustrum
 _volume = "h{½nr²sin(2π/n) + ½nR²sin(2π/n) + √[½nr²sin(2π/n) * ½nR²sin(2π/n)]}/3";
 _surfacearea = "½n[2rsin(π/n) + 2Rsin(π/n)]√{h² + [Rcos(π/n) - rcos(π/n)]²}";
-_result = __main_lang((("Area excluding end surfaces")+""));
+_result = __main_lang("Area excluding end surfaces");
 _setdone = true;
 }
 else if (_switchblock ==  "70") {
@@ -147,25 +147,25 @@ _setdone = true;
 else if (_switchblock ==  "71") {
 _volume = "4πr³/3";
 _surfacearea = "4πr²";
-_result = __main_lang((("Area of surface")+""));
+_result = __main_lang("Area of surface");
 _setdone = true;
 }
 else if (_switchblock ==  "72") {
 _volume = "2πr²h/3";
 _surfacearea = "πr(2h+½c)";
-_result = __main_lang((("Total area of spherical and conical surface")+""));
+_result = __main_lang("Total area of spherical and conical surface");
 _setdone = true;
 }
 else if (_switchblock ==  "73") {
 _volume = "πh²(r-h/3)";
 _surfacearea = "2πrh";
-_result = __main_lang((("Area of spherical surface")+""));
+_result = __main_lang("Area of spherical surface");
 _setdone = true;
 }
 else if (_switchblock ==  "74") {
 _volume = "πh(3c²/4 + 3C²/4 + h²)/6";
 _surfacearea = "2πh√{C²/4 + [(C² - c² - 4h²)/8h]²}";
-_result = __main_lang((("Area of spherical surface")+""));
+_result = __main_lang("Area of spherical surface");
 _setdone = true;
 }
 else if (_switchblock ==  "75") {
@@ -180,7 +180,7 @@ else {
 _volume = "2φr³/3";
 _surfacearea = "2φr²";
 }
-_result = __main_lang((("Area of spherical surface")+""));
+_result = __main_lang("Area of spherical surface");
 _setdone = true;
 }
 else if (_switchblock ==  "76") {
@@ -191,7 +191,7 @@ else if (_switchblock ==  "80") {
 //Torus
 _volume = "2π²Rr²";
 _surfacearea = "4π²Rr";
-_result = __main_lang((("Area of surface")+""));
+_result = __main_lang("Area of surface");
 _setdone = true;
 }
 else if (_switchblock ==  "90") {
@@ -218,16 +218,16 @@ if (var__main_trialversion.ToLower(cul)=="true" && (((""+var__main_shapeselected
 _volume = __main_lang((("Full Version Only")+""));
 _surfacearea = (("volumetools.example")+"");
 }
-__main_volumelabel.Text = __main_lang((("V")+"")) + _volumesign + _volume;
-__main_surfacearealabel.Text = __main_lang((("SA")+"")) + " = " + _surfacearea;
-var__main_formulatext = __main_lang((("Volume")+"")) + _volumesign + _volume;
+__main_volumelabel.Text = __main_lang("V") + _volumesign + _volume;
+__main_surfacearealabel.Text = __main_lang("SA") + " = " + _surfacearea;
+var__main_formulatext = __main_lang("Volume") + _volumesign + _volume;
 // The surface-area lines and the footnote in _result are added only for shapes that set a
 // surface-area formula. For other shapes _result stays empty and is not shown.
 if (_surfacearea!="") {
 // The "*" before the surface area and before the note links the two, in the same way
 // fitdecimalnumber marks the surface-area result with "*".
 var__main_formulatext = var__main_formulatext + "\r\n\r\n*";
-var__main_formulatext = var__main_formulatext + __main_lang((("Surface Area")+"")) + " = " + _surfacearea;
+var__main_formulatext = var__main_formulatext + __main_lang("Surface Area") + " = " + _surfacearea;
 var__main_formulatext = var__main_formulatext + "\r\n\r\n*" + _result;
 
 }
@@ -351,59 +351,59 @@ return "";
 private string __main_updatemenus()
 {try {
 //Update menu display text
-__main_donemenu.Text = __main_lang((("Done")+""));
-__main_mainmenu.Text = __main_lang((("Menu")+""));
-__main_cubesmenu.Text = __main_lang((("Cubes")+""));
-__main_cylindersmenu.Text = __main_lang((("Cylinders")+""));
-__main_pyramidsmenu.Text = __main_lang((("Pyramids")+""));
-__main_spheresmenu.Text = __main_lang((("Spheres")+""));
-__main_othersmenu.Text = __main_lang((("Others")+""));
-__main_circularbarrelmenu.Text = __main_lang((("Circular Barrel")+""));
-__main_conemenu.Text = __main_lang((("Cone")+""));
-__main_conefrustrummenu.Text = __main_lang((("Cone Frustrum")+""));
-__main_cubemenu.Text = __main_lang((("Cube")+""));
-__main_cylindermenu.Text = __main_lang((("Cylinder")+""));
-__main_cylinderportionmenu.Text = __main_lang((("Cylinder Portion")+""));
-__main_cylindersegmentmenu.Text = __main_lang((("Cylinder Segment")+""));
-__main_ellipsoidmenu.Text = __main_lang((("Ellipsoid")+""));
-__main_pyramidfrustrumcircmenu.Text = __main_lang((("Frustrum Circumscribed")+""));
-__main_pyramidfrustruminmenu.Text = __main_lang((("Frustrum Inscribed")+""));
-__main_hollowcylindermenu.Text = __main_lang((("Hollow Cylinder")+""));
-__main_hollowspheremenu.Text = __main_lang((("Hollow Sphere")+""));
-__main_paraboloidmenu.Text = __main_lang((("Paraboloid")+""));
-__main_paraboloidsegmentmenu.Text = __main_lang((("Paraboloid Segment")+""));
-__main_parabolicbarrelmenu.Text = __main_lang((("Parabolic Barrel")+""));
-__main_prismmenu.Text = __main_lang((("Prism")+""));
-__main_pyramidmenu.Text = __main_lang((("Pyramid")+""));
-__main_pyramidfrustrumsidemenu.Text = __main_lang((("Frustrum Side")+""));
-__main_spheremenu.Text = __main_lang((("Sphere")+""));
-__main_sphericalsectormenu.Text = __main_lang((("Spherical Sector")+""));
-__main_sphericalsegmentmenu.Text = __main_lang((("Spherical Segment")+""));
-__main_sphericalwedgemenu.Text = __main_lang((("Spherical Wedge")+""));
-__main_sphericalzonemenu.Text = __main_lang((("Spherical Zone")+""));
-__main_squareprismmenu.Text = __main_lang((("Square Prism")+""));
-__main_torusmenu.Text = __main_lang((("Torus")+""));
-__main_wedgemenu.Text = __main_lang((("Wedge")+""));
-__main_runningtotalmenu.Text = __main_lang((("Running Total")+""));
-__main_addmenu.Text = __main_lang((("Add")+"")) + "...";
-__main_subtractmenu.Text = __main_lang((("Subtract")+"")) + "...";
-__main_clearmenu.Text = __main_lang((("Clear")+""));
-__main_showmenu.Text = __main_lang((("Show")+"")) + "...";
-__main_showformulamenu.Text = __main_lang((("Show Formula")+"")) + "...";
-__main_copymenu.Text = __main_lang((("Copy")+""));
-__main_copyvolumemenu.Text = __main_lang((("Volume")+""));
-__main_copysurfaceareamenu.Text = __main_lang((("Surface Area")+""));
-__main_optionsmenu.Text = __main_lang((("Options")+""));
-__main_degreesmenu.Text = __main_lang((("Degrees")+""));
-__main_radiansmenu.Text = __main_lang((("Radians")+""));
-__main_languagemenu.Text = __main_lang((("Language")+"")) + "...";
-__main_aboutmenu.Text = __main_lang((("About")+"")) + "...";
-__main_doneaboutmenu.Text = __main_lang((("Done")+""));
-__main_sendmenu.Text = __main_lang((("Send")+""));
+__main_donemenu.Text = __main_lang("Done");
+__main_mainmenu.Text = __main_lang("Menu");
+__main_cubesmenu.Text = __main_lang("Cubes");
+__main_cylindersmenu.Text = __main_lang("Cylinders");
+__main_pyramidsmenu.Text = __main_lang("Pyramids");
+__main_spheresmenu.Text = __main_lang("Spheres");
+__main_othersmenu.Text = __main_lang("Others");
+__main_circularbarrelmenu.Text = __main_lang("Circular Barrel");
+__main_conemenu.Text = __main_lang("Cone");
+__main_conefrustrummenu.Text = __main_lang("Cone Frustrum");
+__main_cubemenu.Text = __main_lang("Cube");
+__main_cylindermenu.Text = __main_lang("Cylinder");
+__main_cylinderportionmenu.Text = __main_lang("Cylinder Portion");
+__main_cylindersegmentmenu.Text = __main_lang("Cylinder Segment");
+__main_ellipsoidmenu.Text = __main_lang("Ellipsoid");
+__main_pyramidfrustrumcircmenu.Text = __main_lang("Frustrum Circumscribed");
+__main_pyramidfrustruminmenu.Text = __main_lang("Frustrum Inscribed");
+__main_hollowcylindermenu.Text = __main_lang("Hollow Cylinder");
+__main_hollowspheremenu.Text = __main_lang("Hollow Sphere");
+__main_paraboloidmenu.Text = __main_lang("Paraboloid");
+__main_paraboloidsegmentmenu.Text = __main_lang("Paraboloid Segment");
+__main_parabolicbarrelmenu.Text = __main_lang("Parabolic Barrel");
+__main_prismmenu.Text = __main_lang("Prism");
+__main_pyramidmenu.Text = __main_lang("Pyramid");
+__main_pyramidfrustrumsidemenu.Text = __main_lang("Frustrum Side");
+__main_spheremenu.Text = __main_lang("Sphere");
+__main_sphericalsectormenu.Text = __main_lang("Spherical Sector");
+__main_sphericalsegmentmenu.Text = __main_lang("Spherical Segment");
+__main_sphericalwedgemenu.Text = __main_lang("Spherical Wedge");
+__main_sphericalzonemenu.Text = __main_lang("Spherical Zone");
+__main_squareprismmenu.Text = __main_lang("Square Prism");
+__main_torusmenu.Text = __main_lang("Torus");
+__main_wedgemenu.Text = __main_lang("Wedge");
+__main_runningtotalmenu.Text = __main_lang("Running Total");
+__main_addmenu.Text = __main_lang("Add") + "...";
+__main_subtractmenu.Text = __main_lang("Subtract") + "...";
+__main_clearmenu.Text = __main_lang("Clear");
+__main_showmenu.Text = __main_lang("Show") + "...";
+__main_showformulamenu.Text = __main_lang("Show Formula") + "...";
+__main_copymenu.Text = __main_lang("Copy");
+__main_copyvolumemenu.Text = __main_lang("Volume");
+__main_copysurfaceareamenu.Text = __main_lang("Surface Area");
+__main_optionsmenu.Text = __main_lang("Options");
+__main_degreesmenu.Text = __main_lang("Degrees");
+__main_radiansmenu.Text = __main_lang("Radians");
+__main_languagemenu.Text = __main_lang("Language") + "...";
+__main_aboutmenu.Text = __main_lang("About") + "...";
+__main_doneaboutmenu.Text = __main_lang("Done");
+__main_sendmenu.Text = __main_lang("Send");
 
 __main_applabel.Text = ("Volume Calculator v") + var__main_versionno;
-__main_langlabel.Text = __main_lang((("Language")+"")) + ":";
-__main_sendlabel.Text = __main_lang((("Send us your feedback")+"")) + ":";
+__main_langlabel.Text = __main_lang("Language") + ":";
+__main_sendlabel.Text = __main_lang("Send us your feedback") + ":";
 
  return "";
 }
@@ -560,7 +560,7 @@ return "";
 //## CSharpCode.Code
 private string __main_runningtotal(string var__main_tobechanged)
 {try {
-System.Windows.Forms.MessageBox.Show(var__main_tobechanged,__main_lang((("Total Volume")+"")),System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.None,System.Windows.Forms.MessageBoxDefaultButton.Button1);
+System.Windows.Forms.MessageBox.Show(var__main_tobechanged,__main_lang("Total Volume"),System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.None,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
  return "";
 }
@@ -610,10 +610,10 @@ _result = " = " + _result;
 
 }
 if (var__main_volumesurfacearea.ToLower(cul)=="true") {
-_result = __main_lang((("SA")+"")) + _result;
+_result = __main_lang("SA") + _result;
 }
 else {
-_result = __main_lang((("V")+"")) + _result;
+_result = __main_lang("V") + _result;
 
 }
 
@@ -794,7 +794,7 @@ if (!(((""+var__main_tobechanged))=="")) {
 __main_directionslabel.Text = var__main_tobechanged;
 }
 else {
-__main_directionslabel.Text = __main_lang((("Invalid Input")+""));
+__main_directionslabel.Text = __main_lang("Invalid Input");
 
 }
 // Only boxes without a valid value are emptied; values already accepted are kept.
