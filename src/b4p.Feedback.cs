@@ -62,7 +62,7 @@ private string __main_dinput_gotfocus(){
 try {
 // The window is cleared only after a calculation when D was not yet recorded, so entering D after
 // a result starts a fresh input set.
-if ((!(var__main_drecorded.ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true" && var__main_calculationperformed.ToLower(cul)=="true") {
+if (var__main_drecorded.ToLower(cul) != "true" && var__main_calculationperformed.ToLower(cul)=="true") {
 __main_clearwindow();
 }
 // Exactly one focus flag is "true" at a time; here D takes it from A, B, C and E.

@@ -299,7 +299,7 @@ private string __main_ainput_gotfocus()
 {try {
 // Focusing the first box after a finished calculation, before it has a valid value, starts a fresh
 // calculation by clearing every box.
-if ((((bool)(var__main_arecorded.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true" && var__main_calculationperformed.ToLower(cul)=="true") {
+if (var__main_arecorded.ToLower(cul) != "true" && var__main_calculationperformed.ToLower(cul)=="true") {
 //Since this is not the first control, then clear the window
 __main_clearwindow();
 
@@ -440,7 +440,7 @@ private string __main_binputchanged_newevent()
 {string _edit_pos = "";
 try {
 // Changes made while this box does not have focus, such as clearing it from code, are ignored.
-if ((((bool)(var__main_bfocus.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_bfocus.ToLower(cul) != "true") {
 //Do not let this function run if it is not valid
 return "";
 
@@ -482,7 +482,7 @@ return "";
 private string __main_ainputchanged_newevent()
 {string _edit_pos = "";
 try {
-if ((((bool)(var__main_afocus.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_afocus.ToLower(cul) != "true") {
 //Do not let this function run if it is not valid
 return "";
 
@@ -542,7 +542,7 @@ private string __main_langcombobox_selectionchanged(string var__main_index, stri
 {try {
 // A selection made while the list is being loaded is skipped; only a user's choice reads a new
 // language file.
-if ((((bool)(var__main_ignorelang.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_ignorelang.ToLower(cul) != "true") {
 var__main_langselected = var__main_value;
 // The language file is read only for a selection the user made.
 __main_lang_read(var__main_langselected);
@@ -694,7 +694,7 @@ private string __main_binput_keypress(string var__main_key)
 {try {
 // Only digits, backspace (8), comma (44) and period (46) are let through. Setting handled drops
 // any other key.
-if ((((bool)(Char.IsDigit(var__main_key[0]))) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true" && (( var__main_key[0])!=8) && (( var__main_key[0])!=44) && (( var__main_key[0])!=46)) {
+if (!Char.IsDigit(var__main_key[0]) && (( var__main_key[0])!=8) && (( var__main_key[0])!=44) && (( var__main_key[0])!=46)) {
 __main_binput.handled = true;
 }
 
@@ -798,23 +798,23 @@ __main_directionslabel.Text = __main_lang("Invalid Input");
 
 }
 // Only boxes without a valid value are emptied; values already accepted are kept.
-if ((((bool)(var__main_arecorded.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_arecorded.ToLower(cul) != "true") {
 __main_ainput.Text = "";
 
 }
-if ((((bool)(var__main_brecorded.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_brecorded.ToLower(cul) != "true") {
 __main_binput.Text = "";
 
 }
-if ((((bool)(var__main_crecorded.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_crecorded.ToLower(cul) != "true") {
 __main_cinput.Text = "";
 
 }
-if ((((bool)(var__main_drecorded.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_drecorded.ToLower(cul) != "true") {
 __main_dinput.Text = "";
 
 }
-if ((((bool)(var__main_erecorded.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_erecorded.ToLower(cul) != "true") {
 __main_einput.Text = "";
 
 }
@@ -841,7 +841,7 @@ return "";
 private string __main_einputchanged_newevent()
 {string _edit_pos = "";
 try {
-if ((((bool)(var__main_efocus.ToLower(cul)=="true")) == false).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+if (var__main_efocus.ToLower(cul) != "true") {
 //Do not let this function run if it is not valid
 return "";
 

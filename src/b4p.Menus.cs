@@ -127,7 +127,7 @@ namespace Dbasic
 			{
 				//=== Read Settings from INI File ===
 
-				if (File.Exists(Path.Combine(b4pdir,"preferences.ini")).ToString(cul).ToLower(cul)=="true") 
+				if (File.Exists(Path.Combine(b4pdir,"preferences.ini"))) 
 				{
 					htStreams.Add("_main_c1", 
 						new CStreamReader(Path.Combine(b4pdir,"preferences.ini"),System.Text.Encoding.UTF8));
@@ -246,7 +246,7 @@ namespace Dbasic
 			{
 				// Only digits, backspace (8), comma (44) and period (46) reach the input. Every
 				// other key is marked handled and dropped.
-				if ((!(Char.IsDigit(var__main_key[0]).ToString(cul).ToLower(cul).ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true") 
+				if (!Char.IsDigit(var__main_key[0])) 
 				{ 
 					if (((int)var__main_key[0]).ToString(cul)!="8") 
 					{ 
@@ -280,7 +280,7 @@ namespace Dbasic
 				// Focusing an input that was not recorded after a calculation clears the window,
 				// so new input never mixes with an old result. Only one of the five focus flags is
 				// true afterwards.
-				if ((!(var__main_crecorded.ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true"  && var__main_calculationperformed.ToLower(cul)=="true") 
+				if (var__main_crecorded.ToLower(cul) != "true"  && var__main_calculationperformed.ToLower(cul)=="true") 
 				{
 					__main_clearwindow();
 				}
@@ -305,7 +305,7 @@ namespace Dbasic
 		{
 			try
 			{
-				if ((!(var__main_brecorded.ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true"  && var__main_calculationperformed.ToLower(cul)=="true") 
+				if (var__main_brecorded.ToLower(cul) != "true"  && var__main_calculationperformed.ToLower(cul)=="true") 
 				{
 					__main_clearwindow();
 				}
@@ -511,7 +511,7 @@ namespace Dbasic
 		{
 			try
 			{
-				if ((!(var__main_erecorded.ToLower(cul)=="true")).ToString(cul).ToLower(cul).ToLower(cul)=="true"  && var__main_calculationperformed.ToLower(cul)=="true") 
+				if (var__main_erecorded.ToLower(cul) != "true"  && var__main_calculationperformed.ToLower(cul)=="true") 
 				{
 					__main_clearwindow();
 				}

@@ -548,9 +548,8 @@ namespace Dbasic
         {
                 try 
                 {
-                        // The bool is compared as lower-case text "false", so this branch is taken
-                        // for every key that is not a digit.
-                        if((((bool)((char.IsDigit(var__main_key[0]).ToString(cul).ToLower(cul))==(("false").ToLower(cul))))==true))
+                        // This branch is taken for every key that is not a digit.
+                        if(!char.IsDigit(var__main_key[0]))
                         {
                               switch((((int)var__main_key[0]).ToString(cul)))
                                 {

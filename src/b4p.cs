@@ -427,7 +427,7 @@ namespace Dbasic
     // A key is let through when it is a digit, a backspace (code 8), a comma (44) or a period
     // (46); any other key is swallowed by setting handled, so only numeric text can be typed into
     // this box.
-    if((!(char.IsDigit(var__main_key[0]).ToString(cul).ToLower(cul).ToLower(cul) == ("true").ToString(cul).ToLower(cul).ToLower(cul))).ToString(cul).ToLower(cul).ToLower(cul) == ("true").ToString(cul).ToLower(cul).ToLower(cul)) {
+    if(!char.IsDigit(var__main_key[0])) {
     if(((int)var__main_key[0]).ToString(cul) != "8".ToString(cul)) {
     if(((int)var__main_key[0]).ToString(cul) != "44".ToString(cul)) {
     if(((int)var__main_key[0]).ToString(cul) != "46".ToString(cul)) {
@@ -452,7 +452,7 @@ namespace Dbasic
     try {
     // Change events that arrive while this box does not have focus are ignored, so text set from
     // code does not trigger a recalculation.
-    if((!(var__main_dfocus.ToLower(cul) == ("true").ToLower(cul))).ToString(cul).ToLower(cul).ToLower(cul) == ("true").ToString(cul).ToLower(cul).ToLower(cul)) {
+    if(var__main_dfocus.ToLower(cul) != "true") {
     return "";
     }
     var__main_sel_start = __main_dinput.SelectionStart.ToString(cul);
@@ -688,7 +688,7 @@ namespace Dbasic
     var__main_langfilename = var__main_langsel + ".lng";
     // A missing language file is skipped without an error; the interface is still rebuilt below
     // with the strings it already has.
-    if(System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_langfilename)).ToString(cul).ToLower(cul) == ("true").ToString(cul).ToLower(cul)) {
+    if(System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_langfilename))) {
     htStreams.Add("_main_c1", new CStreamReader(System.IO.Path.Combine(b4pdir, var__main_langfilename), System.Text.Encoding.UTF8));
     try {
     var__main_topline = ((System.IO.StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -745,7 +745,7 @@ namespace Dbasic
     try {
     // Same filter as the first input box: digits, backspace (8), comma (44) and period (46) pass,
     // and every other key is marked handled and never reaches the box.
-    if((!(char.IsDigit(var__main_key[0]).ToString(cul).ToLower(cul).ToLower(cul) == ("true").ToString(cul).ToLower(cul).ToLower(cul))).ToString(cul).ToLower(cul).ToLower(cul) == ("true").ToString(cul).ToLower(cul).ToLower(cul)) {
+    if(!char.IsDigit(var__main_key[0])) {
     if(((int)var__main_key[0]).ToString(cul) != "8".ToString(cul)) {
     if(((int)var__main_key[0]).ToString(cul) != "44".ToString(cul)) {
     if(((int)var__main_key[0]).ToString(cul) != "46".ToString(cul)) {
