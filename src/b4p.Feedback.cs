@@ -1,4 +1,3 @@
-using System.Data;
 using System;
 using HTTP;
 using BinaryFile;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Dbasic;
 using Dbasic.EnhancedControls;
-using System.Runtime.InteropServices;
 
 namespace Dbasic { //this is used to scope the program
 public partial class b4p {

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using BinaryFile;
 using Timer = System.Windows.Forms.Timer;
 
