@@ -5,7 +5,7 @@ using System.Drawing;
 using Dbasic;
 using Dbasic.EnhancedControls;
 
-namespace Dbasic { //this is used to scope the program
+namespace Dbasic {
 public partial class b4p {
 
 //## CSharpCode.Code
@@ -938,5 +938,5 @@ catch (Exception __ex__) {ShowError(__ex__, "__main_calc_close");}
 return "";
 }
 
-}//systemVb
-}//endscope
+}
+}
